@@ -201,11 +201,11 @@ namespace LanraBex
         {
             WriteTabTxtbox(txtIR, 49);
 
-            string culture = International.culture;
-            double val = International.dnum(txtIR.Text, culture);
+            string culture = International.get_culture();
+            double val = International.get_dnum(txtIR.Text, culture);
             txtIR.Text = Math.Round(val, 4).ToString();
 
-            val = International.dnum(txtKvp.Text, culture);
+            val = International.get_dnum(txtKvp.Text, culture);
             DisplayTrackBarKvp(val);
         }
 
@@ -270,8 +270,8 @@ namespace LanraBex
         {
             WriteTabTxtbox(txtKvp, 1009);
 
-            String culture = International.culture;
-            double val = International.dnum(txtKvp.Text, culture);
+            String culture = International.get_culture();
+            double val = International.get_dnum(txtKvp.Text, culture);
             val = Math.Round(val, 4);
             txtKvp.Text = val.ToString();
             DisplayTrackBarKvp(val);
@@ -432,7 +432,7 @@ namespace LanraBex
             double DecelRate = 0;
             double MMForce = 0;
             double Kvp;
-            String culture = International.culture;
+            String culture = International.get_culture();
 
             // This does nothing while trackbarEnable is false, which is the case when
             // DisplayTrackBarKvp is positioning the slider from code.
@@ -459,7 +459,7 @@ namespace LanraBex
 
                     // Parsing with International.dnum and the current culture, then rounding
                     // again, puts the box into the same format that txtKvp_Leave produces.
-                    Kvp = International.dnum(txtKvp.Text, culture);
+                    Kvp = International.get_dnum(txtKvp.Text, culture);
                     Kvp = Math.Round(Kvp, 4);
                     txtKvp.Text = Kvp.ToString();
                 }
@@ -497,7 +497,7 @@ namespace LanraBex
             double MMForce = 0;
             double Kvp;
 
-            string culture = International.culture;
+            string culture = International.get_culture();
 
             commclc.GetValueTable(Node, 49, ref STIFF_JOG);
             BandWidth = trackbarKvp.Value;
@@ -508,7 +508,7 @@ namespace LanraBex
             txtKvp.Text = Math.Round(Kvp, 4).ToString();
             WriteTabTxtbox(txtKvp, 1009);
 
-            Kvp = International.dnum(txtKvp.Text, culture);
+            Kvp = International.get_dnum(txtKvp.Text, culture);
             Kvp = Math.Round(Kvp, 4);
             txtKvp.Text = Kvp.ToString();
 
@@ -529,8 +529,8 @@ namespace LanraBex
         {
             WriteTabTxtbox(txtKvi, 1010);
 
-            string culture = International.culture;
-            double val = International.dnum(txtKvi.Text, culture);
+            string culture = International.get_culture();
+            double val = International.get_dnum(txtKvi.Text, culture);
 
             val = Math.Round(val, 4);
             txtKvi.Text = val.ToString();
@@ -589,8 +589,8 @@ namespace LanraBex
         {
             WriteTabTxtbox(txtKpp, 1025);
 
-            String culture = International.culture;
-            double val = International.dnum(txtKpp.Text, culture);
+            String culture = International.get_culture();
+            double val = International.get_dnum(txtKpp.Text, culture);
 
             val = Math.Round(val, 4);
             txtKpp.Text = val.ToString();
@@ -1173,8 +1173,8 @@ namespace LanraBex
         {
             WriteTabTxtbox(txtI2TTrip, 1671);
 
-            string culture = International.culture;
-            double val = International.dnum(txtI2TTrip.Text, culture);
+            string culture = International.get_culture();
+            double val = International.get_dnum(txtI2TTrip.Text, culture);
 
             val = Math.Round(val, 4);
             txtI2TTrip.Text = val.ToString();

@@ -1,6 +1,5 @@
 namespace LanraBex {
     using ADODB;
-    using LanraBex.Wizard;
     using COMM4000COMLib;
     using Gigasoft.ProEssentials.Enums;
     using System.ComponentModel;

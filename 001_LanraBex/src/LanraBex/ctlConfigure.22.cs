@@ -11,60 +11,6 @@ namespace LanraBex
 public partial class ctlConfigure : System.Windows.Forms.UserControl
 {
 
-    
-#region motion task ID checking constants	
-	/// <summary>
-	/// This is the upper bound for motion task IDs, used by the range check and in its message.
-	/// </summary>
-	const int dMaxMotionTasks = 180;
-	
-    //constants to be used for calculations
-	private const double BUS_VOLTAGE = 320; //Volts
-	private const double VEL_GENTLE_BANDWIDTH = 25 ;  //Default Vel Kvp for loads that resonate.
-	private const double VEL_MEDIUM_BANDWIDTH = 75;  //Default Velocity Kvp for typical load.
-	/// <summary>
-	/// The low-pass filter value is paired with the medium velocity bandwidth in preset 4.
-	/// </summary>
-	private const double MEDIUM_ARLPF = 160;  //added at 2.8.1 to match typical bandwidth condition
-#endregion
-
-	//Private Controls	
-	private System.Windows.Forms.TabPage tbpMotionList;
-	private int Node;
-	
-	private System.Windows.Forms.Label lblIcs;
-	private System.Windows.Forms.Label lblPoleCount;
-	private System.Windows.Forms.Label lblThermalTime;
-	private System.Windows.Forms.Label lblResistance;
-	private System.Windows.Forms.Label lblInductance;
-	private System.Windows.Forms.Label lblInertia;
-	private System.Windows.Forms.Label lblKe;
-	//
-	private System.Windows.Forms.ComboBox cmbTaskID;
-	public System.Windows.Forms.TrackBar trackbarKvp;
-	private System.Windows.Forms.Label lblBandwidth;
-	private System.Windows.Forms.Label lblKt;
-	private System.Windows.Forms.Panel pnlITF0;
-	private System.Windows.Forms.Panel pnlI2TF0;
-	private System.Windows.Forms.GroupBox grpBusVoltage;
-	private System.Windows.Forms.Button btnAdvFaultThresh;
-	public System.Windows.Forms.ComboBox cmbSoftwareEnable;
-
-	private const int FAULTTHRESH_SCREEN = 13;
-
-	// ADODB objects
-	ConnectionClass yscon;
-	RecordsetClass ysrecordset;
-
-	Comm4000Class commclc;
-	
-	//variables
-	private ushort TaskID;
-	private int nTaskID;
-
-#region property to outside world
-	public bool perform_status_update { get; set; }
-#endregion
 	
 
 

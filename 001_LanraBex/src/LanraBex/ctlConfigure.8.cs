@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using ADODB;
-using CLCConfigFileToS200OCTools;
 
 namespace LanraBex
 {
@@ -369,8 +368,8 @@ namespace LanraBex
             double d1;
             // The speed text is parsed with the current culture, so a decimal comma is accepted
             // where that culture uses one.
-            string szCulture = CAM_Conversions.International.get_culture();
-            d1 = CAM_Conversions.International.get_dnum(txtQWJogSpeed.Text, szCulture);
+            string szCulture = International.get_culture();
+            d1 = International.get_dnum(txtQWJogSpeed.Text, szCulture);
             // The flag is set before the speed is written, so leaving the button with the mouse
             // always sends the halt, even if the write below fails.
             WIZARD_JOGSTATE = true;
@@ -405,8 +404,8 @@ namespace LanraBex
             btnJogCCW.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             double dRetVal = 0;
             double d1;
-            string szCulture = CAM_Conversions.International.get_culture();
-            d1 = CAM_Conversions.International.get_dnum(txtQWJogSpeed.Text, szCulture);
+            string szCulture = International.get_culture();
+            d1 = International.get_dnum(txtQWJogSpeed.Text, szCulture);
             WIZARD_JOGSTATE = true;
             commclc.GetValue4000(dMaxMotionTasks, ref dRetVal);
             switch ((int)dRetVal)

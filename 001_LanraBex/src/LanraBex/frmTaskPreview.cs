@@ -830,16 +830,16 @@ namespace LanraBex
 		/// </summary>
 		private void GetTask(out long NextDistance, out int NextVelocity, out int NextAccel, out int NextDecel, out int NextBlended, out int FutureNextTask, out int NextDwell) 
 		{
-			long	rlDistance;
-			int		rnVelocity, rnAccel, rnDecel, rnDwell;
-			uint	runOptions;
-			int		rnRequestedRevs;
-			short	rnMonInput, rnMonLevel;
-			ushort	rnNextTask, rnTaskDwell;
+			long	rlDistance = 0;
+			int		rnVelocity = 0, rnAccel = 0, rnDecel = 0, rnDwell = 0;
+			uint	runOptions = 0;
+			int		rnRequestedRevs = 0;
+			short	rnMonInput = 0, rnMonLevel = 0;
+			ushort	rnNextTask = 0, rnTaskDwell = 0;
 
 			int		iNode = Node;
 			int		iTaskNumber = NextTask;
-			commclc.GetTaskTable(iNode, iTaskNumber, out rlDistance, out rnVelocity, out rnAccel, out rnDecel, out rnDwell, out runOptions, out rnRequestedRevs, out rnMonInput, out rnMonLevel, out rnNextTask, out rnTaskDwell);
+			commclc.GetTaskTable(iNode, iTaskNumber, ref rlDistance, ref rnVelocity, ref rnAccel, ref rnDecel, ref rnDwell, ref runOptions, ref rnRequestedRevs, ref rnMonInput, ref rnMonLevel, ref rnNextTask, ref rnTaskDwell);
 
 			NextDistance = rlDistance;
 			NextVelocity = rnVelocity;

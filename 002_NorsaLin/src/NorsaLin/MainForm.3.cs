@@ -31,12 +31,31 @@ namespace NorsaLin
 
             if (mutex == true)
             {
-                Application.Run(new MainForm(args));
+                // The form is built first: its constructor fills applicationExitHandlers.
+                MainForm mainform = new MainForm(args);
+                Application.ApplicationExit += applicationExitHandlers;
+                Application.Run(mainform);
             }
             else
             {
                 // Shown when a second copy starts; it exits without opening the main form.
                 MessageBox.Show("Another instance of S200 OC Tools is running", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Shows an exception that reached the message loop. Abort ends the program; Retry and
+        /// Ignore go back to the loop.
+        /// </summary>
+        internal class CustomExceptionHandler
+        {
+            public void OnThreadException(object sender, ThreadExceptionEventArgs t)
+            {
+                if (MessageBox.Show("An application error occurred:\n\n" + t.Exception.Message + "\n\n" + t.Exception.StackTrace,
+                    "S200 OC Tools", MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Stop) == DialogResult.Abort)
+                {
+                    Application.Exit();
+                }
             }
         }
 
@@ -97,6 +116,9 @@ namespace NorsaLin
 
             pnlStatus.Visible = false;
 
+            ReadRegistry();
+            BuildDrvTree();
+
             // The screens start blank until a drive is found.
             UpdateScreens(" ", " ");
         }
@@ -124,6 +146,8 @@ namespace NorsaLin
                 bStartVarPara = true;
                 try
                 {
+                    // The form is closed (disposed) after every upload, so each upload gets a new one.
+                    frmvarloading = new frmVarLoading();
                     frmvarloading.ShowDialog();
                     frmvarloading.Close();
                     data_uploaded_ok = frmvarloading.all_data_uploaded;
@@ -141,6 +165,19 @@ namespace NorsaLin
                 }
 
                 MainformLog.logparamBool(MAINFORM, "data_uploaded_ok = ", data_uploaded_ok);
+
+                // The Startup Wizard's Quick/Full choice is kept until a drive is connected and
+                // uploaded, and then acted on once.
+                if (frmstartup.WhereToStart == 1)
+                {
+                    frmstartup.WhereToStart = 0;
+                    tmStatus.Start();
+                    if (frmstartup.QuickStart == 1)
+                        mnuQuickSetupWizard_Click(sender, e);
+                    else
+                        mnuSetupWizard_Click(sender, e);
+                    return;
+                }
             }
             tmStatus.Start();
         }
@@ -168,6 +205,26 @@ namespace NorsaLin
 
             // The status timer is re-enabled so polling keeps trying to reconnect.
             tmStatus.Enabled = true;
+        }
+
+        /// <summary>
+        /// Leaves the window clean after the online drive is lost (its tree node is already
+        /// removed): the online pages are hidden, the online commands turned off and the state
+        /// reset so that the next connection uploads the drive again.
+        /// </summary>
+        private void CleanHouse_OnlineCase()
+        {
+            CfgOnline.Visible = false;
+            JOGSTATE = false;
+            bStartVarPara = false;
+            check_coldstart = true;
+            check_drive_fault_status = true;
+            tmColdstart.Enabled = false;
+            if (CurrentObject == -1)
+            {
+                CurrentObject = 7;
+                UpdateScreens(" ", " ");
+            }
         }
 
         private void tmStatus_Tick(object sender, EventArgs e)

@@ -80,7 +80,7 @@ private void Check_ColdStart_Condition(uint STAT)
 		{
 			// Each field is set before use because C# requires a struct local to be fully assigned
 			// before its fields are read.
-			i2f utemp;
+			frmVarView.i2f utemp;
 			
 			utemp.fValue = 0;
 			utemp.s32Value = 0;
@@ -280,6 +280,29 @@ private void Check_ColdStart_Condition(uint STAT)
             SoftwareKey.Close();
 			
 			MainformLog.logmsg(MAINFORM, "Closing Main Form");
+		}
+
+		/// <summary>
+		/// Reads back at start what MainForm_Closing and frmStartup wrote. Without the key the port
+		/// settings start at COM1, 38400 and the startup wizard stays active.
+		/// </summary>
+		private void ReadRegistry()
+		{
+			Port = COM1;
+			Baud = BAUD38400;
+			RegistryKey RegistryTaldarel = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Taldarel Motion\\S200 OC Tools");
+			if (RegistryTaldarel == null)
+				return;
+			Port = (int)RegistryTaldarel.GetValue("Port", Port);
+			Baud = (int)RegistryTaldarel.GetValue("Baud", Baud);
+			nModbusAddr = (int)RegistryTaldarel.GetValue("ModBusAddr", nModbusAddr);
+			Start = (int)RegistryTaldarel.GetValue("Start", STARTUP_WIZARD_ACTIVE);
+			this.Left = (int)RegistryTaldarel.GetValue("Left", this.Left);
+			this.Top = (int)RegistryTaldarel.GetValue("Top", this.Top);
+			this.Width = (int)RegistryTaldarel.GetValue("Width", this.Width);
+			this.Height = (int)RegistryTaldarel.GetValue("Height", this.Height);
+			this.tvwDrives.Width = (int)RegistryTaldarel.GetValue("TreeWidth", this.tvwDrives.Width);
+			RegistryTaldarel.Close();
 		}
 
         /// <summary>
@@ -492,9 +515,10 @@ private void Check_ColdStart_Condition(uint STAT)
             if (e.Button == MouseButtons.Right)
             {
                 dnload.Visible = true;
-                menu.Show(this, PointToClient(Control.MousePosition));
-                // The click handler is attached after Show returns, and the item is then hidden.
+                // The click handler is attached before the menu is shown, and the item is hidden
+                // after Show returns.
                 dnload.Click += new EventHandler(mnuDownload_Click);
+                menu.Show(this, PointToClient(Control.MousePosition));
                 dnload.Visible = false;
             }
             else
@@ -939,6 +963,8 @@ private void Check_ColdStart_Condition(uint STAT)
                         CfgOnline.Visible = true;
                         CfgOnline.node = CurrentObject+1;
                         CfgOnline.pages = screen;
+                        // Reading download sets the Summary page's Download button (hidden online).
+                        i = CfgOnline.download;
                     }
                     else
                     {
@@ -952,6 +978,9 @@ private void Check_ColdStart_Condition(uint STAT)
 							CfgOffline[CurrentObject].check_connected = false;
 
                         CfgOffline[CurrentObject].Visible = true;
+                        // Reading download shows the Summary page's Download button only while a
+                        // drive is connected.
+                        i = CfgOffline[CurrentObject].download;
                     }                    
                     break;
             }
@@ -1001,6 +1030,449 @@ private void Check_ColdStart_Condition(uint STAT)
 		private void mnuMotorDatabase_Click(object sender, System.EventArgs e) 
 		{
 			frmmotordb.ShowDialog();
+		}
+
+		/// <summary>
+		/// A .cns file is the plain text of one table, one entry a line, fields split by tabs:
+		/// "P index value" for every parameter (round-trip invariant number), "S index text" for
+		/// the strings 1008 and 1460, "T task O_P O_V V_soll O_ACC O_DEC O_C res1 tabNumber res4
+		/// O_FN O_FT" for the motion tasks 0 to 180.
+		/// </summary>
+		private void WriteCnsFile(int table, string fname)
+		{
+			System.IO.StreamWriter sw = new System.IO.StreamWriter(fname);
+			double value = 0;
+			string text = "";
+			for (int i = 0; i < dMaxParameters; i++)
+			{
+				commclc.GetValueTable(table, i, ref value);
+				sw.WriteLine("P\t" + i + "\t" + value.ToString("R", System.Globalization.CultureInfo.InvariantCulture));
+			}
+			commclc.GetStringTable(table, 1008, ref text);
+			sw.WriteLine("S\t1008\t" + text);
+			commclc.GetStringTable(table, 1460, ref text);
+			sw.WriteLine("S\t1460\t" + text);
+			for (int i = 0; i <= 180; i++)
+			{
+				long p = 0;
+				int v = 0, vs = 0, acc = 0, dec = 0, r1 = 0;
+				uint c = 0;
+				short tab = 0, r4 = 0;
+				ushort fn = 0, ft = 0;
+				commclc.GetTaskTable(table, i, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft);
+				sw.WriteLine(string.Join("\t", "T", i, p, v, vs, acc, dec, c, r1, tab, r4, fn, ft));
+			}
+			sw.Close();
+		}
+
+		/// <summary>
+		/// Reads a .cns file (see WriteCnsFile) into a table.
+		/// </summary>
+		private void ReadCnsFile(int table, string fname)
+		{
+			System.IO.StreamReader sr = new System.IO.StreamReader(fname);
+			string line;
+			while ((line = sr.ReadLine()) != null)
+			{
+				string[] f = line.Split('\t');
+				int i = int.Parse(f[1]);
+				if (f[0] == "P")
+					commclc.PutValueTable(table, i, double.Parse(f[2], System.Globalization.CultureInfo.InvariantCulture));
+				else if (f[0] == "S")
+					commclc.PutStringTable(table, i, line.Substring(line.IndexOf('\t', 2) + 1));
+				else if (f[0] == "T")
+				{
+					long p = long.Parse(f[2]);
+					int v = int.Parse(f[3]), vs = int.Parse(f[4]), acc = int.Parse(f[5]), dec = int.Parse(f[6]), r1 = int.Parse(f[8]);
+					uint c = uint.Parse(f[7]);
+					short tab = short.Parse(f[9]), r4 = short.Parse(f[10]);
+					ushort fn = ushort.Parse(f[11]), ft = ushort.Parse(f[12]);
+					commclc.PutTaskTable(table, i, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft);
+				}
+			}
+			sr.Close();
+		}
+
+		private void mnuNew_Click(object sender, System.EventArgs e)
+		{
+			int table = AddOfflineFile("New Configuration");
+			if (table == E_ADD_OFFLINE_FILE)
+			{
+				MessageBox.Show("Six configurations are open already.  Please close one first.", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			// The new configuration starts from a cleared table.
+			for (int i = 0; i < dMaxParameters; i++)
+				commclc.PutValueTable(table, i, 0);
+			commclc.PutStringTable(table, 1008, "");
+			commclc.PutStringTable(table, 1460, "");
+			for (int i = 0; i <= 180; i++)
+				commclc.ClearTaskTable(table, i);
+			CnsFile[table] = null;
+		}
+
+		private void mnuOpen_Click(object sender, System.EventArgs e)
+		{
+			if (openFileDlg.ShowDialog() != DialogResult.OK)
+				return;
+			int table = AddOfflineFile(System.IO.Path.GetFileName(openFileDlg.FileName));
+			if (table == E_ADD_OFFLINE_FILE)
+			{
+				MessageBox.Show("Six configurations are open already.  Please close one first.", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			ReadCnsFile(table, openFileDlg.FileName);
+			CnsFile[table] = openFileDlg.FileName;
+		}
+
+		private void mnuSave_Click(object sender, System.EventArgs e)
+		{
+			// CurrentObject -1 is table 0 (online), an offline slot k is table k + 1.
+			if (CnsFile[CurrentObject + 1] == null)
+				mnuSaveAs_Click(sender, e);
+			else
+				WriteCnsFile(CurrentObject + 1, CnsFile[CurrentObject + 1]);
+		}
+
+		private void mnuSaveAs_Click(object sender, System.EventArgs e)
+		{
+			if (saveFileDlg.ShowDialog() != DialogResult.OK)
+				return;
+			WriteCnsFile(CurrentObject + 1, saveFileDlg.FileName);
+			CnsFile[CurrentObject + 1] = saveFileDlg.FileName;
+		}
+
+		private void mnuClose_Click(object sender, System.EventArgs e)
+		{
+			CloseOfflineFile();
+			CurrentObject = 7;
+			UpdateScreens(" ", " ");
+		}
+
+		private void toolBar1_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+			if (e.Button == tbbtnNew)
+				mnuNew_Click(sender, e);
+			else if (e.Button == tbbtnOpen)
+				mnuOpen_Click(sender, e);
+			else if (e.Button == tbbtnClose)
+				mnuClose_Click(sender, e);
+			else if ((e.Button == tbbtnSave) && mnuSave.Enabled)
+				mnuSave_Click(sender, e);
+			else if (e.Button == tbbtnComm)
+				mnuCommunication_Click(sender, e);
+			else if (e.Button == tbbtnScope)
+				mnuOscilloscope_Click(sender, e);
+			else if (e.Button == tbbtnTuning)
+				mnuTuningWizard_Click(sender, e);
+			else if (e.Button == tbbtnNVSave)
+				mnuNVSave_Click(sender, e);
+			else if (e.Button == tbbtnColdStart)
+				mnuColdstart_Click(sender, e);
+			else if (e.Button == tbbtnHelp)
+				mnuContents_Click(sender, e);
+			else if (e.Button == tbbtnHome)
+				commclc.PutValue4000(141, 1);	// MH, as the task list's Execute of task 0
+		}
+
+		private void mnuCommunication_Click(object sender, System.EventArgs e)
+		{
+			objComm.Get_parameters(Port, Baud, nModbusAddr);
+			objComm.ShowDialog();
+			Port = objComm.Port;
+			Baud = objComm.Baud;
+			nModbusAddr = objComm.nModbusAddr;
+		}
+
+		private void mnuQuickSetupWizard_Click(object sender, System.EventArgs e)
+		{
+			// Quick setup is for the online drive only.
+			new frmConfigure(0, true).ShowDialog();
+		}
+
+		private void mnuSetupWizard_Click(object sender, System.EventArgs e)
+		{
+			// A selected offline configuration is set up in its own table, otherwise the online drive.
+			new frmConfigure(((CurrentObject >= 0) && (CurrentObject < MaxOffObj)) ? CurrentObject + 1 : 0, false).ShowDialog();
+		}
+
+		private void mnuDiagnosticWizard_Click(object sender, System.EventArgs e)
+		{
+			new frmDiagnostics().ShowDialog();
+		}
+
+		private void mnuTuningWizard_Click(object sender, System.EventArgs e)
+		{
+			frmtuning.ShowDialog();
+		}
+
+		private void mnuInertiaCalculator_Click(object sender, System.EventArgs e)
+		{
+			frminertiacalculator.ShowDialog();
+		}
+
+		private void mnuEditVarOnline_Click(object sender, System.EventArgs e)
+		{
+			new frmEditOnline(inhouse).ShowDialog();
+		}
+
+		private void mnuVariableViewer_Click(object sender, System.EventArgs e)
+		{
+			new frmVarView(inhouse).ShowDialog();
+		}
+
+		private void mnuOscilloscope_Click(object sender, System.EventArgs e)
+		{
+			frmscope.ShowDialog();
+		}
+
+		private void mnuNVSave_Click(object sender, System.EventArgs e)
+		{
+			CfgOnline.NVSave();
+		}
+
+		private void mnuNVLoad_Click(object sender, System.EventArgs e)
+		{
+			if (MessageBox.Show("Would you like to load all drive parameters from Permanent Memory?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				return;
+			commclc.PutValue4000(131, 1);	// LOAD
+			// Upload the drive again, as after connecting.
+			tmStart.Enabled = true;
+		}
+
+		private void mnuUnconfigure_Click(object sender, System.EventArgs e)
+		{
+			if (MessageBox.Show("All drive parameters will be reset to their factory defaults and the drive will be coldstarted.  Continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				return;
+			commclc.PutValue4000(233, 1);	// RSTVAR
+			commclc.PutValue4000(1024, 0);	// not configured
+			// The defaults are saved, or the coldstart would reload the old permanent values.
+			if (commclc.saveParameters4000() == SUCCESS)
+				new LanraBex.frmBusyNV().ShowDialog();
+			Execute_Coldstart();
+		}
+
+		private void mnuColdstart_Click(object sender, System.EventArgs e)
+		{
+			if (MessageBox.Show(this, "Would you like to perform a coldstart of the drive?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+				Execute_Coldstart();
+		}
+
+		/// <summary>
+		/// Coldstarts the online drive as frmctlBusy.Perform_Coldstart does (the caller has asked
+		/// already). tmColdstart then waits for the drive and uploads it again.
+		/// </summary>
+		private void Execute_Coldstart()
+		{
+			string Err = "";
+			int stat = commclc.coldstart4000(ref Err);
+			if (stat == SUCCESS)
+			{
+				LanraBex.ctlConfigure.bCSAENA = false;
+				MessageBox.Show("Coldstart successful!!!", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				tmColdstart.Enabled = true;
+			}
+			else
+				MessageBox.Show("Coldstart Failed!!!  Error Code: " + stat + ". " + Err, "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void tmColdstart_Tick(object sender, System.EventArgs e)
+		{
+			string strmsg = "";
+			if (commclc.pingDrive4000(ref strmsg) == SUCCESS)
+			{
+				tmColdstart.Enabled = false;
+				tmStart.Enabled = true;
+			}
+		}
+
+		private void mnuFWUpgrade_Click(object sender, System.EventArgs e)
+		{
+			OpenFileDialog fwDlg = new OpenFileDialog();
+			fwDlg.Filter = "All files (*.*)|*.*";
+			if (fwDlg.ShowDialog() != DialogResult.OK)
+				return;
+			if (MessageBox.Show("Download the firmware " + fwDlg.FileName + " to the drive?  The drive is coldstarted afterwards.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+				return;
+			string msg = "";
+			tmStatus.Enabled = false;
+			int stat = commclc.DownloadFirmware4000(fwDlg.FileName, ref msg);
+			tmStatus.Enabled = true;
+			if (stat == SUCCESS)
+			{
+				MessageBox.Show("Firmware download successful!!!  " + msg, "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				Execute_Coldstart();
+			}
+			else
+				MessageBox.Show("Firmware download Failed!!!  Error Code: " + stat + ". " + msg, "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void btnFaultReset_Click(object sender, System.EventArgs e)
+		{
+			commclc.PutValue4000(24, 1);	// CLRFAULT
+		}
+
+		private void toolBar4_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+			// The same calls as ctlConfigure btnEnable_Click and btnDisable_Click.
+			if (e.Button == tb4btnEnable)
+			{
+				byte shutdowncode = 0, clearmask = 0;
+				ushort alarmcodemask = 0;
+				uint environmentmask = 0;
+				if (commclc.enableDrive4000(ref shutdowncode, ref clearmask, ref alarmcodemask, ref environmentmask) != SUCCESS)
+					MessageBox.Show("Request Aborted!!!  Drive may be faulted.", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			else if (e.Button == tb4btnDisable)
+			{
+				commclc.disableDrive4000();
+				CfgOnline.LoopUntilDisabled();
+			}
+		}
+
+		/// <summary>
+		/// Starts a jog at the speed in txtJOG (sign -1 CCW, 1 CW) the way the quick-start page does
+		/// for the operation mode 180: mode 0 by J (1934), modes 4 and 8 by VJOG (289) and MJOG (145).
+		/// </summary>
+		private void StartJog(double sign)
+		{
+			double mode = 0;
+			double speed = sign * International.get_dnum(txtJOG.Text, International.get_culture());
+			JOGSTATE = true;
+			commclc.GetValue4000(180, ref mode);
+			switch ((int)mode)
+			{
+				case 0:
+					commclc.PutValue4000(1934, speed);
+					break;
+				case 4:
+				case 8:
+					commclc.PutValue4000(289, speed);
+					commclc.PutValue4000(145, 1);
+					break;
+				default:
+					MessageBox.Show("Invalid Jog Mode Settings!!!", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					break;
+			}
+		}
+
+		/// <summary>
+		/// A jog runs only while its button is held: releasing or leaving it sends STOP (254) once.
+		/// </summary>
+		private void StopJog()
+		{
+			if (JOGSTATE)
+			{
+				commclc.PutValue4000(254, 1);
+				JOGSTATE = false;
+			}
+		}
+
+		private void toolBar2_MouseDown(object sender, MouseEventArgs e)
+		{
+			if ((e.Button == MouseButtons.Left) && tb2btnJogCCW.Enabled)
+				StartJog(-1);
+		}
+
+		private void toolBar3_MouseDown(object sender, MouseEventArgs e)
+		{
+			if ((e.Button == MouseButtons.Left) && tb3btnJogCW.Enabled)
+				StartJog(1);
+		}
+
+		private void toolBar2_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+			StopJog();
+		}
+
+		private void toolBar3_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+			StopJog();
+		}
+
+		private void toolBar2_MouseLeave(object sender, System.EventArgs e)
+		{
+			StopJog();
+		}
+
+		private void toolBar3_MouseLeave(object sender, System.EventArgs e)
+		{
+			StopJog();
+		}
+
+		private void toolBar2_KeyDown(object sender, KeyEventArgs e)
+		{
+			StopJog();
+		}
+
+		private void MainForm_MouseLeave(object sender, System.EventArgs e)
+		{
+			StopJog();
+		}
+
+		private void MainForm_Activated(object sender, System.EventArgs e)
+		{
+			StopJog();
+		}
+
+		private void toolBar5_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
+		{
+			commclc.PutValue4000(254, 1);	// STOP
+			JOGSTATE = false;
+		}
+
+		/// <summary>
+		/// The jog speed box takes digits only, as txtQWJogSpeed does; an empty box is refused.
+		/// </summary>
+		private void txtJOG_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (((e.KeyChar < '0') || (e.KeyChar > '9')) && (e.KeyChar != Convert.ToChar(Keys.Back)))
+				e.Handled = true;
+		}
+
+		private void txtJOG_KeyUp(object sender, KeyEventArgs e)
+		{
+			// Enter leaves the box, which writes the speed.
+			if (e.KeyCode == Keys.Return)
+				tvwDrives.Focus();
+		}
+
+		private void txtJOG_Enter(object sender, System.EventArgs e)
+		{
+			txtJOG.SelectAll();
+		}
+
+		private void txtJOG_Leave(object sender, System.EventArgs e)
+		{
+			// Written to VJOG (289) as txtQWJogSpeed_Leave does: non-numbers refused, range clamped.
+			CfgOnline.WriteTabTxtbox(txtJOG, 289);
+		}
+
+		private void txtJOG_Validating(object sender, CancelEventArgs e)
+		{
+			if (txtJOG.Text.Length == 0)
+				e.Cancel = true;
+		}
+
+		private void splitter1_SplitterMoved(object sender, SplitterEventArgs e)
+		{
+			MainForm_Resize(sender, e);
+		}
+
+		private void mnuContents_Click(object sender, System.EventArgs e)
+		{
+			Help.ShowHelp(this, HELPFILENAME);
+		}
+
+		private void mnuIndex_Click(object sender, System.EventArgs e)
+		{
+			Help.ShowHelp(this, HELPFILENAME, HelpNavigator.Index);
+		}
+
+		private void CfgOnline_Leave(object sender, System.EventArgs e)
+		{
+			// Leaving the online configuration lets the status polling refresh the drive again.
+			CfgOnline.perform_status_update = true;
 		}
     }
 }

@@ -72,6 +72,140 @@ namespace NorsaLin
 			base.Dispose( disposing );
 		}
 
+		/// <summary>
+		/// label1 is the band on the left; each picture box marks one page group in it (see
+		/// PanelSelection). ctlConfigure1 is added by the constructor and sits right of the band.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.label1 = new System.Windows.Forms.Label();
+			this.btnNext2 = new System.Windows.Forms.Button();
+			this.btnBack2 = new System.Windows.Forms.Button();
+			this.btnCancel2 = new System.Windows.Forms.Button();
+			this.btnFinish2 = new System.Windows.Forms.Button();
+			this.picTreeBox1 = new System.Windows.Forms.PictureBox();
+			this.picTreeBox2 = new System.Windows.Forms.PictureBox();
+			this.picTreeBox3 = new System.Windows.Forms.PictureBox();
+			this.picTreeBox4 = new System.Windows.Forms.PictureBox();
+			this.SuspendLayout();
+			// 
+			// label1
+			// 
+			this.label1.BackColor = System.Drawing.SystemColors.ControlDark;
+			this.label1.Location = new System.Drawing.Point(0, 0);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(208, 496);
+			this.label1.TabIndex = 0;
+			// 
+			// picTreeBox1
+			// 
+			this.picTreeBox1.BackColor = System.Drawing.SystemColors.Highlight;
+			this.picTreeBox1.Location = new System.Drawing.Point(8, 16);
+			this.picTreeBox1.Name = "picTreeBox1";
+			this.picTreeBox1.Size = new System.Drawing.Size(8, 104);
+			this.picTreeBox1.TabIndex = 1;
+			this.picTreeBox1.TabStop = false;
+			this.picTreeBox1.Visible = false;
+			// 
+			// picTreeBox2
+			// 
+			this.picTreeBox2.BackColor = System.Drawing.SystemColors.Highlight;
+			this.picTreeBox2.Location = new System.Drawing.Point(8, 128);
+			this.picTreeBox2.Name = "picTreeBox2";
+			this.picTreeBox2.Size = new System.Drawing.Size(8, 104);
+			this.picTreeBox2.TabIndex = 2;
+			this.picTreeBox2.TabStop = false;
+			this.picTreeBox2.Visible = false;
+			// 
+			// picTreeBox3
+			// 
+			this.picTreeBox3.BackColor = System.Drawing.SystemColors.Highlight;
+			this.picTreeBox3.Location = new System.Drawing.Point(8, 240);
+			this.picTreeBox3.Name = "picTreeBox3";
+			this.picTreeBox3.Size = new System.Drawing.Size(8, 104);
+			this.picTreeBox3.TabIndex = 3;
+			this.picTreeBox3.TabStop = false;
+			this.picTreeBox3.Visible = false;
+			// 
+			// picTreeBox4
+			// 
+			this.picTreeBox4.BackColor = System.Drawing.SystemColors.Highlight;
+			this.picTreeBox4.Location = new System.Drawing.Point(8, 352);
+			this.picTreeBox4.Name = "picTreeBox4";
+			this.picTreeBox4.Size = new System.Drawing.Size(8, 104);
+			this.picTreeBox4.TabIndex = 4;
+			this.picTreeBox4.TabStop = false;
+			this.picTreeBox4.Visible = false;
+			// 
+			// btnBack2
+			// 
+			this.btnBack2.Location = new System.Drawing.Point(488, 464);
+			this.btnBack2.Name = "btnBack2";
+			this.btnBack2.Size = new System.Drawing.Size(80, 24);
+			this.btnBack2.TabIndex = 5;
+			this.btnBack2.Text = "< Back";
+			this.btnBack2.Click += new System.EventHandler(this.btnBack2_Click);
+			// 
+			// btnNext2
+			// 
+			this.btnNext2.Location = new System.Drawing.Point(576, 464);
+			this.btnNext2.Name = "btnNext2";
+			this.btnNext2.Size = new System.Drawing.Size(80, 24);
+			this.btnNext2.TabIndex = 6;
+			this.btnNext2.Text = "Next >";
+			this.btnNext2.Click += new System.EventHandler(this.btnNext2_Click);
+			// 
+			// btnFinish2
+			// 
+			this.btnFinish2.Location = new System.Drawing.Point(664, 464);
+			this.btnFinish2.Name = "btnFinish2";
+			this.btnFinish2.Size = new System.Drawing.Size(80, 24);
+			this.btnFinish2.TabIndex = 7;
+			this.btnFinish2.Text = "Finish";
+			this.btnFinish2.Click += new System.EventHandler(this.btnFinish2_Click);
+			// 
+			// btnCancel2
+			// 
+			this.btnCancel2.Location = new System.Drawing.Point(752, 464);
+			this.btnCancel2.Name = "btnCancel2";
+			this.btnCancel2.Size = new System.Drawing.Size(80, 24);
+			this.btnCancel2.TabIndex = 8;
+			this.btnCancel2.Text = "Cancel";
+			this.btnCancel2.Click += new System.EventHandler(this.btnCancel2_Click);
+			// 
+			// ctlConfigure1
+			// 
+			this.ctlConfigure1.Location = new System.Drawing.Point(216, 8);
+			this.ctlConfigure1.Name = "ctlConfigure1";
+			this.ctlConfigure1.Size = new System.Drawing.Size(616, 448);
+			this.ctlConfigure1.TabIndex = 9;
+			// 
+			// frmConfigure
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(840, 496);
+			this.Controls.AddRange(new System.Windows.Forms.Control[] {
+																		  this.btnCancel2,
+																		  this.btnFinish2,
+																		  this.btnNext2,
+																		  this.btnBack2,
+																		  this.picTreeBox4,
+																		  this.picTreeBox3,
+																		  this.picTreeBox2,
+																		  this.picTreeBox1,
+																		  this.label1});
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "frmConfigure";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Configuration Wizard";
+			this.Load += new System.EventHandler(this.frmConfigure_Load);
+			this.ResumeLayout(false);
+
+		}
+
 
 		private void frmConfigure_Load(object sender, System.EventArgs e)
 		{

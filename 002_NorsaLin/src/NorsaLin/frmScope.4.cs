@@ -48,7 +48,7 @@ namespace NorsaLin
         }
         private void txtKvp_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             // The box text is written to the drive before it is reformatted, so what gets written
             // is the raw typed text.
             CfgOnlineScope.WriteTabTxtbox(this.txtKvp, 1009);
@@ -106,7 +106,7 @@ namespace NorsaLin
         }
         private void txtKvi_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtKvi, 1010);
 
             double temp = International.get_dnum(this.txtKvi.Text, culturio);
@@ -155,7 +155,7 @@ namespace NorsaLin
         }
         private void txtKpp_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtKpp, 1025);
 
             double temp = International.get_dnum(this.txtKpp.Text, culturio);
@@ -261,7 +261,7 @@ namespace NorsaLin
         }
         private void txtARLPF_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARLPF, 267);
 
             double temp = International.get_dnum(this.txtARLPF.Text, culturio);
@@ -310,7 +310,7 @@ namespace NorsaLin
         }
         private void txtARHPF_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARHPF, 264);
 
             double temp = International.get_dnum(this.txtARHPF.Text, culturio);
@@ -359,7 +359,7 @@ namespace NorsaLin
         }
         private void txtARLPD_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARLPD, 266);
 
             double temp = International.get_dnum(this.txtARLPD.Text, culturio);
@@ -408,7 +408,7 @@ namespace NorsaLin
         }
         private void txtARHPD_Leave(object sender, EventArgs e)
         {
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARHPD, 263);
 
             double temp = International.get_dnum(this.txtARHPD.Text, culturio);
@@ -533,7 +533,7 @@ namespace NorsaLin
             short revTimeNegDefault = REVERSING_TIME_DEFAULT;
             float revSpeedDefault = 500;
             float revSpeedNegDefault = -500;
-            string culturio = International.culture;
+            string culturio = International.get_culture();
             // Any parse failure resets both the time and the speed to their defaults together. The
             // boxes are rewritten so the display matches the values actually sent.
             try

@@ -443,7 +443,7 @@ namespace NorsaLin
 			string		myCulture;
 
 			// Read once so all four boxes are parsed with the same number format.
-			myCulture = International.culture;
+			myCulture = International.get_culture();
 
 			TempDouble = International.get_dnum(txtKvp.Text, myCulture);
 			commclc.PutValue4000(1009, TempDouble);

@@ -297,7 +297,7 @@ namespace NorsaLin
                 if (btnOK.Focused != true)
 					return;
 
-                string temp_culture = International.culture;
+                string temp_culture = International.get_culture();
     
 				// The text is parsed with the culture held by Language_Conversion. Any exception
 				// inside this try, from parsing or writing, ends in the "Invalid value" message.
