@@ -531,6 +531,8 @@ private void Check_ColdStart_Condition(uint STAT)
         {
             // CurrentObject must be an offline slot, 0-5, at this point. tvwDrives_MouseUp returns
             // earlier when it is below 0.
+            // The control's node is set only when one of its pages is shown, so it is set here.
+            CfgOffline[CurrentObject].node = CurrentObject + 1;
             CfgOffline[CurrentObject].DownloadToDrive();
         }
 
@@ -1146,7 +1148,7 @@ private void Check_ColdStart_Condition(uint STAT)
 		{
 			CloseOfflineFile();
 			CurrentObject = 7;
-			UpdateScreens(" ", " ");
+			UpdateScreens("Offline", "Offline");
 		}
 
 		private void toolBar1_ButtonClick(object sender, ToolBarButtonClickEventArgs e)

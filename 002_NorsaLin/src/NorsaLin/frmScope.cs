@@ -1685,7 +1685,7 @@ namespace NorsaLin
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(8, 40);
+            this.label12.Location = new System.Drawing.Point(8, 36);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(45, 16);
             this.label12.TabIndex = 4;
@@ -1708,7 +1708,7 @@ namespace NorsaLin
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(152, 32);
+            this.label16.Location = new System.Drawing.Point(152, 36);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(17, 16);
             this.label16.TabIndex = 8;
@@ -1717,7 +1717,7 @@ namespace NorsaLin
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(8, 72);
+            this.label13.Location = new System.Drawing.Point(8, 68);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(45, 16);
             this.label13.TabIndex = 5;
@@ -1740,7 +1740,7 @@ namespace NorsaLin
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(152, 64);
+            this.label18.Location = new System.Drawing.Point(152, 68);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(17, 16);
             this.label18.TabIndex = 9;
@@ -1749,7 +1749,7 @@ namespace NorsaLin
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(8, 104);
+            this.label14.Location = new System.Drawing.Point(8, 100);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(45, 16);
             this.label14.TabIndex = 6;
@@ -1772,7 +1772,7 @@ namespace NorsaLin
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(152, 96);
+            this.label19.Location = new System.Drawing.Point(152, 100);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(17, 16);
             this.label19.TabIndex = 10;
@@ -1781,7 +1781,7 @@ namespace NorsaLin
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(8, 136);
+            this.label15.Location = new System.Drawing.Point(8, 132);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(45, 16);
             this.label15.TabIndex = 7;
@@ -1804,7 +1804,7 @@ namespace NorsaLin
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(152, 128);
+            this.label20.Location = new System.Drawing.Point(152, 132);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(17, 16);
             this.label20.TabIndex = 11;

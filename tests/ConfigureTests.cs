@@ -1,0 +1,54 @@
+using System.Windows.Forms;
+using ADODB;
+using LanraBex;
+using Xunit;
+using static Tests.Program;
+
+namespace Tests
+{
+	public class ConfigureTests
+	{
+		/// <summary>The configuration control hosted and shown as MainForm hosts its online control.</summary>
+		internal static ctlConfigure Online(int page)
+		{
+			Connect();
+			ctlConfigure cfg = new ctlConfigure { Width = 616, Height = 512 };
+			Form host = new Form();
+			host.Controls.Add(cfg);
+			host.Show();
+			cfg.node = 0;
+			cfg.pages = page;
+			Pump();
+			return cfg;
+		}
+
+		[Fact]
+		public void MotorTabListsBothDatabasesAndWritesTheChosenMotor()
+		{
+			ConnectionClass con = new ConnectionClass();
+			con.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.IO.Path.GetFullPath("yourMotor.mdb"), "", "", -1);
+			RecordsetClass rs = new RecordsetClass();
+			rs.Open("select * from Motors", con, CursorTypeEnum.adOpenKeyset, LockTypeEnum.adLockOptimistic, -1);
+			if (rs.BOF) rs.AddNew("Name", "USER-1");
+
+			ctlConfigure cfg = Online(1);
+			ComboBox motors = Get<ComboBox>(cfg, "cmbMotor");
+			Assert.Contains("BM-101", motors.Items.Cast());
+			Assert.Contains("USER-1", motors.Items.Cast());
+
+			motors.SelectedIndex = motors.Items.IndexOf("BM-301");
+			Assert.Equal(58, Value(0, 1466));     // Ke
+			Assert.Equal(0.96, Value(0, 1467));   // Kt
+			Assert.Equal(6, Value(0, 1017));      // pole count
+			cfg.FindForm().Close();
+		}
+	}
+
+	static class ItemsExtensions
+	{
+		public static System.Collections.Generic.IEnumerable<string> Cast(this ComboBox.ObjectCollection items)
+		{
+			foreach (object o in items) yield return o.ToString();
+		}
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using COMM4000COMLib;
+using Xunit;
+
+// WinForms under Mono wants one thread: no test runs beside another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+	/// <summary>Reaches the program's own private members, as its forms join them.</summary>
+	static class Program
+	{
+		const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+		static Program()
+		{
+			// The motor databases and the log are found relative to the working directory.
+			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+		}
+
+		public static T Get<T>(object o, string name)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, All);
+				if (f != null) return (T)f.GetValue(o);
+				PropertyInfo p = t.GetProperty(name, All);
+				if (p != null) return (T)p.GetValue(o);
+			}
+			throw new MissingMemberException(o.GetType().Name, name);
+		}
+
+		public static void Set(object o, string name, object value)
+		{
+			FieldInfo f = o.GetType().GetField(name, All);
+			if (f != null) f.SetValue(o, value); else o.GetType().GetProperty(name, All).SetValue(o, value);
+		}
+
+		public static object Call(object o, string name, params object[] args)
+		{
+			try { return o.GetType().GetMethod(name, All).Invoke(o, args); }
+			catch (TargetInvocationException e) { throw e.InnerException; }
+		}
+
+		/// <summary>Opens the link to the simulated drive the way frmComm does.</summary>
+		public static Comm4000Class Connect()
+		{
+			Environment.SetEnvironmentVariable("SIMDRIVE_PORT", null);
+			Comm4000Class comm = new Comm4000Class();
+			comm.ClosePort();
+			comm.Init(1);
+			comm.UseComPortSettings(1, 38400, 300, 300, 10);
+			return comm;
+		}
+
+		public static double Value(int table, int index)
+		{
+			double v = 0;
+			new Comm4000Class().GetValueTable(table, index, ref v);
+			return v;
+		}
+
+		public static void Pump(int times = 5)
+		{
+			for (int i = 0; i < times; i++) Application.DoEvents();
+		}
+	}
+}
