@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using COMM4000COMLib;
@@ -66,6 +68,52 @@ namespace Tests
 		public static void Pump(int times = 5)
 		{
 			for (int i = 0; i < times; i++) Application.DoEvents();
+		}
+	}
+
+	/// <summary>
+	/// Answers the modal windows the program opens while a test drives it: a message box gets the
+	/// first of Answers that it offers, any other modal form goes to OnForm, or is closed.
+	/// </summary>
+	static class Dialogs
+	{
+		public static readonly List<string> Seen = new List<string>();
+		public static string[] Answers = { "OK" };
+		public static Func<Form, bool> OnForm;
+		static readonly Timer timer = new Timer { Interval = 100 };
+
+		static Dialogs()
+		{
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+				{
+					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					if (text == null)
+					{
+						Seen.Add(f.Text);
+						if (OnForm == null || !OnForm(f)) f.Close();
+						continue;
+					}
+					Seen.Add((string)text.GetValue(f));
+					List<Button> buttons = f.Controls.OfType<Button>().ToList();
+					(buttons.FirstOrDefault(b => Answers.Contains(b.Text.Replace("&", ""))) ?? buttons.Last()).PerformClick();
+				}
+			};
+		}
+
+		/// <summary>Starts answering with the given buttons, forgetting what was seen before.</summary>
+		public static void Answer(params string[] answers)
+		{
+			Seen.Clear();
+			Answers = answers.Length > 0 ? answers : new[] { "OK" };
+			OnForm = null;
+			timer.Start();
+		}
+
+		public static bool Saw(string part)
+		{
+			return Seen.Any(s => s != null && s.Contains(part));
 		}
 	}
 }

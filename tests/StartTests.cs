@@ -13,6 +13,7 @@ namespace Tests
 		/// <summary>MainForm built from Main's arguments, shown, and its timers left to run for a while.</summary>
 		internal static MainForm Start(List<Exception> errors, params string[] args)
 		{
+			Dialogs.Answer();
 			Application.ThreadException += (s, e) => errors.Add(e.Exception);
 			MainForm main = new MainForm(args);
 			main.Show();

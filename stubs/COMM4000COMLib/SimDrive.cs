@@ -18,7 +18,7 @@ namespace COMM4000COMLib
 		const int NoLink = 0, OutOfRange = 2, ReadOnly = 3, BadIndex = 4, NotEnabled = 5, NoFile = 6;
 		// parameter indices (baseindices paraCommon / paraOC)
 		const int CLRFAULT = 24, DIPEAK = 41, I = 88, LOAD = 131, MH = 141, MJOG = 145, PE = 197, PFB = 200,
-			PGEARI = 202, PGEARO = 203, RSTVAR = 233, SETREF = 240, STAT = 251, STATUS = 253, STOP = 254, V = 280, VCMD = 286,
+			PGEARI = 202, PGEARO = 203, RSTVAR = 233, SETREF = 240, STAT = 251, STATUS = 253, STOP = 254, V = 280, VBUS = 282, VCMD = 286,
 			VJOG = 289, MOVE = 322, ILMTP = 1011, ERRBU = 1013, ERROC = 1014, WARN = 1015, INPUTS = 1404,
 			OUTPUTS = 1405, ERRCODE = 1502, PANIC = 1503, ICMD = 1501, FWSIZE = 1932, J = 1934,
 			SCTrace0 = 1900, SCAddress0 = 1901, SCIndex0 = 1902, SCPreTrig = 1916, SCStatus = 1917, SCSweep = 1918,
@@ -373,6 +373,7 @@ namespace COMM4000COMLib
 				case 5: return vcmd - vfb;
 				case 6: return icmd;
 				case 7: return icmd * 0.98;
+				case 8: return values[0][VBUS];
 				default: return 0;
 			}
 		}

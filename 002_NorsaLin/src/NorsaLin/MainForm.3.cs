@@ -165,21 +165,19 @@ namespace NorsaLin
                 }
 
                 MainformLog.logparamBool(MAINFORM, "data_uploaded_ok = ", data_uploaded_ok);
-
-                // The Startup Wizard's Quick/Full choice is kept until a drive is connected and
-                // uploaded, and then acted on once.
-                if (frmstartup.WhereToStart == 1)
-                {
-                    frmstartup.WhereToStart = 0;
-                    tmStatus.Start();
-                    if (frmstartup.QuickStart == 1)
-                        mnuQuickSetupWizard_Click(sender, e);
-                    else
-                        mnuSetupWizard_Click(sender, e);
-                    return;
-                }
             }
             tmStatus.Start();
+
+            // The Startup Wizard's Quick/Full choice is kept until a drive is connected and
+            // uploaded, and then acted on once.
+            if ((Connected == true) && (frmstartup.WhereToStart == 1))
+            {
+                frmstartup.WhereToStart = 0;
+                if (frmstartup.QuickStart == 1)
+                    mnuQuickSetupWizard_Click(sender, e);
+                else
+                    mnuSetupWizard_Click(sender, e);
+            }
         }
 
         private void killTreeView()

@@ -245,6 +245,10 @@ private void Check_ColdStart_Condition(uint STAT)
 		{
 			RegistryKey LicenseKey, RegistryTaldarel, SoftwareKey;
 
+			// Mono starts the close already cancelled when any box on the hidden configuration
+			// pages fails its validation (an empty box); that must not keep the program open.
+			e.Cancel = false;
+
             RegistryKey rk = Registry.LocalMachine; // select the Local Machine root key
             SoftwareKey = rk.OpenSubKey("SOFTWARE", true); // open the "SOFTWARE" subkey...true = writable  
             LicenseKey = SoftwareKey.OpenSubKey("Taldarel Motion", true); // open the target subkey..true = writable
@@ -1194,8 +1198,12 @@ private void Check_ColdStart_Condition(uint STAT)
 
 		private void mnuSetupWizard_Click(object sender, System.EventArgs e)
 		{
-			// A selected offline configuration is set up in its own table, otherwise the online drive.
-			new frmConfigure(((CurrentObject >= 0) && (CurrentObject < MaxOffObj)) ? CurrentObject + 1 : 0, false).ShowDialog();
+			// The wizard sets up an offline table (its online choice switches to the drive, node 0),
+			// so without a selected offline configuration a new one is made for it.
+			if ((CurrentObject < 0) || (CurrentObject >= MaxOffObj))
+				mnuNew_Click(sender, e);
+			if ((CurrentObject >= 0) && (CurrentObject < MaxOffObj))
+				new frmConfigure(CurrentObject + 1, false).ShowDialog();
 		}
 
 		private void mnuDiagnosticWizard_Click(object sender, System.EventArgs e)
@@ -1246,12 +1254,15 @@ private void Check_ColdStart_Condition(uint STAT)
 		{
 			if (MessageBox.Show("All drive parameters will be reset to their factory defaults and the drive will be coldstarted.  Continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
+			// The status timer is stopped so that its coldstart prompt does not cut in.
+			tmStatus.Enabled = false;
 			commclc.PutValue4000(233, 1);	// RSTVAR
 			commclc.PutValue4000(1024, 0);	// not configured
 			// The defaults are saved, or the coldstart would reload the old permanent values.
 			if (commclc.saveParameters4000() == SUCCESS)
 				new LanraBex.frmBusyNV().ShowDialog();
 			Execute_Coldstart();
+			tmStatus.Enabled = true;
 		}
 
 		private void mnuColdstart_Click(object sender, System.EventArgs e)
@@ -1299,7 +1310,6 @@ private void Check_ColdStart_Condition(uint STAT)
 			string msg = "";
 			tmStatus.Enabled = false;
 			int stat = commclc.DownloadFirmware4000(fwDlg.FileName, ref msg);
-			tmStatus.Enabled = true;
 			if (stat == SUCCESS)
 			{
 				MessageBox.Show("Firmware download successful!!!  " + msg, "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1307,6 +1317,7 @@ private void Check_ColdStart_Condition(uint STAT)
 			}
 			else
 				MessageBox.Show("Firmware download Failed!!!  Error Code: " + stat + ". " + msg, "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			tmStatus.Enabled = true;
 		}
 
 		private void btnFaultReset_Click(object sender, System.EventArgs e)

@@ -2022,7 +2022,7 @@ namespace NorsaLin
             this.Controls.Add(this.tbcScopeMain);
             this.Controls.Add(this.panel1);
             this.Name = "frmScope";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Digital Software Oscilloscope";
             this.Closing += new System.ComponentModel.CancelEventHandler(this.frmScope_Closing);
             this.Load += new System.EventHandler(this.frmScope_Load);
