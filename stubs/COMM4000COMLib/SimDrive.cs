@@ -17,8 +17,8 @@ namespace COMM4000COMLib
 		// error codes (GetErrorMessage4000)
 		const int NoLink = 0, OutOfRange = 2, ReadOnly = 3, BadIndex = 4, NotEnabled = 5, NoFile = 6;
 		// parameter indices (baseindices paraCommon / paraOC)
-		const int CLRFAULT = 24, DIPEAK = 41, I = 88, LOAD = 131, MH = 141, MJOG = 145, PE = 197, PFB = 200,
-			PGEARI = 202, PGEARO = 203, RSTVAR = 233, SETREF = 240, STAT = 251, STATUS = 253, STOP = 254, V = 280, VBUS = 282, VCMD = 286,
+		const int CLRFAULT = 24, DIPEAK = 41, I = 88, LOAD = 131, MH = 141, MJOG = 145, PE = 197, PEMAX = 199, PFB = 200,
+			PGEARI = 202, PGEARO = 203, ROFFS = 231, RSTVAR = 233, SETREF = 240, STAT = 251, STATUS = 253, STOP = 254, V = 280, VBUS = 282, VCMD = 286,
 			VJOG = 289, MOVE = 322, ILMTP = 1011, ERRBU = 1013, ERROC = 1014, WARN = 1015, INPUTS = 1404,
 			OUTPUTS = 1405, ERRCODE = 1502, PANIC = 1503, ICMD = 1501, FWSIZE = 1932, J = 1934,
 			SCTrace0 = 1900, SCAddress0 = 1901, SCIndex0 = 1902, SCPreTrig = 1916, SCStatus = 1917, SCSweep = 1918,
@@ -146,10 +146,15 @@ namespace COMM4000COMLib
 					break;
 				case STOP: jogVel = 0; moving = false; stepTime = -1; break;
 				case SETREF: pcmd -= Math.Round(pfb); pfb -= Math.Round(pfb); break;
-				case MOVE: case MH:
+				case MH:	// homing type 0: the present position becomes the home position ROFFS
 					if (!enabled) return NotEnabled;
-					Task t = tasks[0][idx == MH ? 0 : (int)value];
-					target = idx == MH || (t.C & 1) == 0 ? t.P : pcmd + t.P;
+					double home = values[0][ROFFS] - Math.Round(pfb);
+					pcmd += home; pfb += home; jogVel = 0; moving = false; stepTime = -1;
+					break;
+				case MOVE:
+					if (!enabled) return NotEnabled;
+					Task t = tasks[0][(int)value];
+					target = (t.C & 1) == 0 ? t.P : pcmd + t.P;
 					moveVel = Math.Abs((double)t.V);
 					moving = true; jogVel = 0; stepTime = -1;
 					break;
@@ -243,7 +248,7 @@ namespace COMM4000COMLib
 			if (ok != 1) return ok;
 			Advance();
 			int s = (int)values[0][STATUS];
-			if (on && ((s & 1) != 0 || values[0][PANIC] != 0)) return NotEnabled;
+			if (on && ((s & 1) != 0 || values[0][PANIC] != 0 || values[0][ERRCODE] != 0)) return NotEnabled;
 			values[0][STATUS] = on ? s & ~2 : s | 2;
 			if (!on) { jogVel = 0; moving = false; stepTime = -1; }
 			return 1;
@@ -298,7 +303,7 @@ namespace COMM4000COMLib
 			int ok = Check(0);
 			if (ok == 1 && !File.Exists(file)) ok = NoFile;
 			if (ok != 1) { msg = ErrorText(ok); return ok; }
-			values[0][FWSIZE] = new FileInfo(file).Length;
+			values[0][FWSIZE] = saved[FWSIZE] = new FileInfo(file).Length;	// kept through the coldstart that runs it
 			values[0][STAT] = (int)values[0][STAT] | 0x40;
 			msg = "The drive took " + values[0][FWSIZE] + " bytes of firmware.";
 			return 1;
@@ -334,7 +339,8 @@ namespace COMM4000COMLib
 				else if (moving)
 				{
 					double left = target - pcmd, per = moveVel / 60 * cpr * Dt;
-					if (moveVel == 0 || Math.Abs(left) <= per) { pcmd = target; moving = false; }
+					if (moveVel == 0) { pcmd = target; moving = false; }
+					else if (Math.Abs(left) <= per) { v = left / (cpr * Dt) * 60; moving = false; }	// the last part step, so the feedback follows it
 					else v = Math.Sign(left) * moveVel;
 				}
 				else v = jogVel;
@@ -345,6 +351,8 @@ namespace COMM4000COMLib
 			vfb += (vcmd - vfb) * Dt / 0.004;	// velocity loop as a 4 ms lag
 			if (Math.Abs(vfb - vcmd) < 1e-6) vfb = vcmd;
 			pfb += vfb / 60 * cpr * Dt;
+			if (enabled && Math.Abs(pcmd - pfb) > values[0][PEMAX])	// following error fault: the drive disables
+			{ values[0][ERRCODE] = (int)values[0][ERRCODE] | 4; values[0][STATUS] = (int)values[0][STATUS] | 2; jogVel = 0; moving = false; }
 			if (!enabled) pcmd = pfb;
 			double ilim = values[0][DIPEAK] * values[0][ILMTP] / 100;
 			icmd = enabled ? Math.Max(-ilim, Math.Min(ilim, (vfb - vlast) / Dt * 0.001 + vfb * 0.0005)) : 0;

@@ -854,8 +854,8 @@ namespace LanraBex
         private void listViewMoTask_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             object Selected_Items = this.listViewMoTask.SelectedItems;
-            object Selected_Task = listViewMoTask.Items.IndexOf(listViewMoTask.FocusedItem);
-            // IndexOf returns -1 when no item has focus, and that value falls through to the final
+            object Selected_Task = listViewMoTask.Items.IndexOf(listViewMoTask.GetItemAt(e.X, e.Y));
+            // IndexOf returns -1 when no item is under the mouse, and that value falls through to the final
             // else branch.
             int Task_Clicked = (int)Selected_Task;
 
@@ -880,12 +880,12 @@ namespace LanraBex
                 DeleteTask.Visible = false;
                 ExecuteMotionTask.Visible = true;
 
-                // The task ID and Click handlers are set after Show returns, so they are in place
-                // before a menu item can be acted on.
-                menu.Show(this, this.PointToClient(Cursor.Position));
+                // The task ID and Click handlers are set before Show: under Mono the chosen item
+                // is clicked before Show returns.
                 SetTaskID((ushort)Task_Clicked);
                 DeleteTask.Click += new System.EventHandler(this.mnuItemNew_Click);
                 ExecuteMotionTask.Click += new System.EventHandler(this.mnuItemNew2_Click);
+                menu.Show(this, this.PointToClient(Cursor.Position));
 
                 DeleteTask.Visible = false;
                 ExecuteMotionTask.Visible = false;
@@ -896,10 +896,10 @@ namespace LanraBex
                 DeleteTask.Visible = true;
                 ExecuteMotionTask.Visible = true;
 
-                menu.Show(this, this.PointToClient(Cursor.Position));
                 SetTaskID((ushort) Task_Clicked);
                 DeleteTask.Click += new System.EventHandler(this.mnuItemNew_Click);
                 ExecuteMotionTask.Click += new System.EventHandler(this.mnuItemNew2_Click);
+                menu.Show(this, this.PointToClient(Cursor.Position));
 
                 DeleteTask.Visible = false;
                 ExecuteMotionTask.Visible = false;

@@ -1011,6 +1011,8 @@ namespace LanraBex
                 MessageBox.Show("Changing the motor will reset ALL motor dependent parameters to their setup defaults.", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 update_SelSFDParam();
                 Clear_Configured();
+                // Mono raises SelectedIndexChanged before this event: the motor's setup is redone now.
+                cmbMotor_SelectedIndexChanged(sender, e);
 
             }
 

@@ -28,6 +28,10 @@ namespace NorsaLin
             // WaitOne returns false at once when another process holds it.
             s_Mutex = new Mutex(true, appguid.ToString());
             bool mutex = s_Mutex.WaitOne(0, false);
+            // Mono's named mutex is not seen by other processes; a lock on a file named by the
+            // same GUID is.
+            System.IO.FileStream lockfile = new System.IO.FileStream(System.IO.Path.Combine(System.IO.Path.GetTempPath(), appguid.ToString()), System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite, System.IO.FileShare.ReadWrite);
+            try { lockfile.Lock(0, 1); } catch (System.IO.IOException) { mutex = false; }
 
             if (mutex == true)
             {
@@ -41,6 +45,7 @@ namespace NorsaLin
                 // Shown when a second copy starts; it exits without opening the main form.
                 MessageBox.Show("Another instance of S200 OC Tools is running", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            GC.KeepAlive(lockfile);
         }
 
         /// <summary>

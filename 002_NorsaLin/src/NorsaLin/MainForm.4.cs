@@ -455,7 +455,8 @@ private void UpdateStatusInfo()
 			{
 				errorString = errorString + " (BUS Enabled)";
 			}
-			statusBar1.Panels[3].Text = errorString;
+			// A status bar panel shows one line under Mono.
+			statusBar1.Panels[3].Text = errorString.Replace('\n', ' ');
 	}
 	else
 	{

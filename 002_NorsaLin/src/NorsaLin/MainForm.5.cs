@@ -301,6 +301,8 @@ private void Check_ColdStart_Condition(uint STAT)
 			Baud = (int)RegistryTaldarel.GetValue("Baud", Baud);
 			nModbusAddr = (int)RegistryTaldarel.GetValue("ModBusAddr", nModbusAddr);
 			Start = (int)RegistryTaldarel.GetValue("Start", STARTUP_WIZARD_ACTIVE);
+			// Mono centers a CenterScreen form after Load, over the saved place.
+			this.StartPosition = FormStartPosition.Manual;
 			this.Left = (int)RegistryTaldarel.GetValue("Left", this.Left);
 			this.Top = (int)RegistryTaldarel.GetValue("Top", this.Top);
 			this.Width = (int)RegistryTaldarel.GetValue("Width", this.Width);
@@ -975,7 +977,6 @@ private void Check_ColdStart_Condition(uint STAT)
                     else
                     {
                         CfgOffline[CurrentObject].node = CurrentObject + 1;
-                        CfgOffline[CurrentObject].pages = screen;
 						// The offline page is told whether a live drive is attached before it is
 						// shown, so it can use that state when it opens.
 						if ( (Connected == true) && ( onnode == true) )
@@ -984,6 +985,8 @@ private void Check_ColdStart_Condition(uint STAT)
 							CfgOffline[CurrentObject].check_connected = false;
 
                         CfgOffline[CurrentObject].Visible = true;
+                        // The page is chosen once shown: a first showing loads the control and resets its boxes.
+                        CfgOffline[CurrentObject].pages = screen;
                         // Reading download shows the Summary page's Download button only while a
                         // drive is connected.
                         i = CfgOffline[CurrentObject].download;

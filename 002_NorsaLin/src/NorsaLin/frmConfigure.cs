@@ -202,6 +202,7 @@ namespace NorsaLin
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Configuration Wizard";
 			this.Load += new System.EventHandler(this.frmConfigure_Load);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmConfigure_Closing);
 			this.ResumeLayout(false);
 
 		}
@@ -223,6 +224,13 @@ namespace NorsaLin
 					Page=SAVE_SCREEN;
 					PanelSelection(Page);
 				}
+		}
+
+		private void frmConfigure_Closing(object sender, CancelEventArgs e)
+		{
+			// Mono starts the close already cancelled when any box on the hosted configuration
+			// pages fails its validation (an empty box); that must not keep the wizard open.
+			e.Cancel = false;
 		}
 
 		private void PanelSelection(int n)
