@@ -107,29 +107,34 @@ namespace Tests
 			Comm4000Class comm = new Comm4000Class();
 			comm.disableDrive4000();
 			comm.PutValue4000(41, 5);
+			comm.PutStringTable(0, 1008, "");	// no motor on the drive, whose page the choice page shows first
 			Dialogs.Answer("Yes", "OK");
 			List<int> pages = new List<int>();
-			int refusedOn = 0;
+			int refusedOn = 0, model = -1;
+			bool shown = false;
 			Wizard(main, "mnuSetupWizard_Click", (f, cfg) =>
 			{
+				shown = Get<Panel>(cfg, "pnlOffline").Visible;
+				Get<ComboBox>(cfg, "cmbDrive").SelectedIndex = 0;	// the model of the connected drive
 				for (int i = 0; i < 20 && cfg.pages != 19; i++)
 				{
 					pages.Add(cfg.pages);
 					if (cfg.pages == 4 && cfg.cmbMotor.SelectedIndex == -1)
-						cfg.cmbMotor.SelectedIndex = cfg.cmbMotor.Items.IndexOf("BM-101");
-					if (cfg.pages == 9 && cfg.cmbDriveModel.SelectedIndex == -1)
 					{
 						Next(f);
-						if (cfg.pages == 9 && Dialogs.Saw("Please select a Drive")) refusedOn = 9;
-						cfg.cmbDriveModel.SelectedIndex = 0;	// the model of the connected drive
+						if (cfg.pages == 4 && Dialogs.Saw("Please select a Motor")) refusedOn = 4;
+						cfg.cmbMotor.SelectedIndex = cfg.cmbMotor.Items.IndexOf("BM-101");
 					}
+					if (cfg.pages == 9) model = cfg.cmbDriveModel.SelectedIndex;
 					Next(f);
 				}
 				pages.Add(cfg.pages);
 				Call(f, "btnFinish2_Click", null, EventArgs.Empty);
 			}, f => f is frmctlBusy);
 			Assert.Equal(new[] { 3, 4, 5, 6, 7, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 }, pages);
-			Assert.Equal(9, refusedOn);
+			Assert.True(shown);
+			Assert.Equal(0, model);
+			Assert.Equal(4, refusedOn);
 			Assert.True(Dialogs.Saw("Do you want to download this configuration to drive?"));
 			Assert.Equal(0x101000e, Value(1, 1004));
 			Assert.Equal(9, Value(0, 41));	// the offline table's peak current reached the drive

@@ -473,8 +473,17 @@ namespace LanraBex
             {
                 Node = Setup_Wizard_Node;
             }
+            // The drive list of the chosen way is shown.
+            pnlOnline.Visible = rdiOnline.Checked;
+            pnlOffline.Visible = !rdiOnline.Checked;
 
 
+        }
+
+        private void cmbDrive_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The drive chosen on the online/offline page is the configuration's drive model.
+            cmbDriveModel.SelectedIndex = ((ComboBox)sender).SelectedIndex;
         }
 
 

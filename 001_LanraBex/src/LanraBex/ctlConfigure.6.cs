@@ -1007,7 +1007,6 @@ namespace LanraBex
 			this.pnlOffline.Name = "pnlOffline";
 			this.pnlOffline.Size = new System.Drawing.Size(456, 56);
 			this.pnlOffline.TabIndex = 13;
-			this.pnlOffline.Visible = false;
 			// 
 			// label16
 			// 
@@ -1038,6 +1037,7 @@ namespace LanraBex
 			this.cmbDrive.Name = "cmbDrive";
 			this.cmbDrive.Size = new System.Drawing.Size(248, 21);
 			this.cmbDrive.TabIndex = 1;
+			this.cmbDrive.SelectedIndexChanged += new System.EventHandler(this.cmbDrive_SelectedIndexChanged);
 			// 
 			// pnlOnline
 			// 
@@ -1070,6 +1070,7 @@ namespace LanraBex
 			this.cmbDriveOnline.Name = "cmbDriveOnline";
 			this.cmbDriveOnline.Size = new System.Drawing.Size(248, 21);
 			this.cmbDriveOnline.TabIndex = 11;
+			this.cmbDriveOnline.SelectedIndexChanged += new System.EventHandler(this.cmbDrive_SelectedIndexChanged);
 			// 
 			// label79
 			// 
