@@ -240,6 +240,7 @@ namespace Tests
 			File.WriteAllBytes(file, new byte[3000]);
 			Dialogs.OnForm = f =>
 			{
+				if (f.GetType().Name != "DialogForm") return true;	// not the file dialog (an upload): left to run
 				Control[] all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
 				all.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
 				all.OfType<Button>().First(c => c.Text.Replace("&", "") == "Open").PerformClick();

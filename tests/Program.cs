@@ -86,7 +86,8 @@ namespace Tests
 		{
 			timer.Tick += delegate
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+				// Message boxes first: a form the test handles may sit behind one.
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).OrderBy(f => f.GetType().Name != "MessageBoxForm").ToList())
 				{
 					FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 					if (text == null)

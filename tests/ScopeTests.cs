@@ -36,6 +36,7 @@ namespace Tests
 		/// <summary>Answers the save dialog with the given file, as the user types it.</summary>
 		static bool SaveAs(Form dialog, string file)
 		{
+			if (dialog.GetType().Name != "DialogForm") return true;	// not the file dialog: left to run
 			Control[] all = dialog.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
 			all.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = file;
 			all.OfType<Button>().First(c => c.Text.Replace("&", "") == "Save").PerformClick();
