@@ -133,6 +133,7 @@ namespace Tests
 		public void J44_TuningPresetSetsTheGainsAndTheSliderFollowsKvp()
 		{
 			Dialogs.Answer("No", "OK");
+			Connect();
 			ctlConfigure cfg = ConfigureTests.Online(9);
 			cfg.pages = 11;
 			Call(cfg, "btnMedium_Click", null, EventArgs.Empty);
@@ -210,6 +211,7 @@ namespace Tests
 		public void J48_DigitalInputsWriteFunctionsAndTriggersAndReadThemBack()
 		{
 			Dialogs.Answer("No", "OK");
+			Connect();
 			ctlConfigure cfg = ConfigureTests.Online(14);
 			cfg.pages = 15;
 			Pick(cfg, "cmbInput2", "Home Switch");
@@ -315,6 +317,7 @@ namespace Tests
 		public void J53_PreviewPlotsTheEditedTask()
 		{
 			Dialogs.Answer("OK");
+			Connect();
 			ctlConfigure cfg = ConfigureTests.Online(19);
 			Get<ComboBox>(cfg, "cmbTaskID").SelectedIndex = 0;
 			Get<TextBox>(cfg, "txtDistance1").Text = "65536";

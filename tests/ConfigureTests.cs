@@ -8,10 +8,9 @@ namespace Tests
 {
 	public class ConfigureTests
 	{
-		/// <summary>The configuration control hosted and shown as MainForm hosts its online control.</summary>
+		/// <summary>The configuration control hosted and shown as MainForm hosts its online control (after Connect).</summary>
 		internal static ctlConfigure Online(int page)
 		{
-			Connect();
 			ctlConfigure cfg = new ctlConfigure { Width = 616, Height = 512 };
 			Form host = new Form();
 			host.Controls.Add(cfg);
@@ -25,6 +24,7 @@ namespace Tests
 		[Fact]
 		public void MotorTabListsBothDatabasesAndWritesTheChosenMotor()
 		{
+			Connect();
 			ConnectionClass con = new ConnectionClass();
 			con.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.IO.Path.GetFullPath("yourMotor.mdb"), "", "", -1);
 			RecordsetClass rs = new RecordsetClass();

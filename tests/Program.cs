@@ -47,7 +47,10 @@ namespace Tests
 			catch (TargetInvocationException e) { throw e.InnerException; }
 		}
 
-		/// <summary>Opens the link to the simulated drive the way frmComm does.</summary>
+		/// <summary>
+		/// Opens the link to the simulated drive the way frmComm does, and gives each test a drive
+		/// as it left the factory (RSTVAR, then a coldstart): no fault or setting of another test.
+		/// </summary>
 		public static Comm4000Class Connect()
 		{
 			Environment.SetEnvironmentVariable("SIMDRIVE_PORT", null);
@@ -55,6 +58,9 @@ namespace Tests
 			comm.ClosePort();
 			comm.Init(1);
 			comm.UseComPortSettings(1, 38400, 300, 300, 10);
+			string err = "";
+			comm.PutValue4000(233, 1);
+			comm.coldstart4000(ref err);
 			return comm;
 		}
 
