@@ -339,11 +339,12 @@ namespace Tests
 		{
 			Dialogs.Answer("No", "OK");
 			Connect();
-			comm.PutValue4000(1011, 80);
-			ctlConfigure cfg = ConfigureTests.Online(2);
+			ctlConfigure cfg = ConfigureTests.Online(9);	// the drive setup page, then the summary
+			Enter(cfg, "txtIPlus", "7");
+			cfg.pages = 2;
 			ListBox sum = Get<ListBox>(cfg, "listBoxConfigSum");
 			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("S20330-CNS"));
-			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("80"));
+			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains(" 7 "));
 			Close(cfg);
 		}
 	}

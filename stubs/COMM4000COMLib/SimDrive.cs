@@ -62,6 +62,7 @@ namespace COMM4000COMLib
 		static void LoadDefaults()
 		{
 			for (int i = 0; i < TableSize; i++) values[0][i] = ParamDesc.Get(i).Default;
+			strings[0].Clear();
 			pcmd = pfb = vcmd = vfb = icmd = jogVel = 0; moving = false; stepTime = -1; recStatus = 0;
 		}
 
@@ -159,7 +160,7 @@ namespace COMM4000COMLib
 					moving = true; jogVel = 0; stepTime = -1;
 					break;
 				case LOAD: Reload(); break;
-				case RSTVAR: LoadDefaults(); saved = (double[])values[0].Clone(); values[0][STAT] = (int)values[0][STAT] | 0x40; return 1;
+				case RSTVAR: LoadDefaults(); saved = (double[])values[0].Clone(); savedStrings.Clear(); values[0][STAT] = (int)values[0][STAT] | 0x40; return 1;
 				case CLRFAULT: values[0][PANIC] = values[0][ERRCODE] = values[0][ERRBU] = values[0][ERROC] = values[0][WARN] = 0; break;
 				case SCStart: StartRecorder(); break;
 				case SCStop: recStatus = 0; break;
