@@ -31,12 +31,6 @@ namespace Tests
 			return main;
 		}
 
-		static bool Until(Func<bool> done, int milliseconds)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-			while (!done() && DateTime.Now < end) StartTests.Run(20);
-			return done();
-		}
 
 		static void Click(MainForm main, string handler, string button)
 		{
@@ -238,14 +232,7 @@ namespace Tests
 			MainForm main = Online(errors, Connect());
 			string file = Path.Combine(Path.GetTempPath(), "drivecommandtests-firmware.bin");
 			File.WriteAllBytes(file, new byte[3000]);
-			Dialogs.OnForm = f =>
-			{
-				if (f.GetType().Name != "DialogForm") return true;	// not the file dialog (an upload): left to run
-				Control[] all = f.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
-				all.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
-				all.OfType<Button>().First(c => c.Text.Replace("&", "") == "Open").PerformClick();
-				return true;
-			};
+			Dialogs.FileName(file);
 			Call(main, "mnuFWUpgrade_Click", null, EventArgs.Empty);
 			Dialogs.OnForm = null;
 			Assert.True(Dialogs.Saw("Firmware download successful!!!"));

@@ -24,18 +24,6 @@ namespace Tests
 			return file;
 		}
 
-		/// <summary>Types the path into Mono's own file dialog and accepts it, as the user does.</summary>
-		static void FileDialogTakes(string file)
-		{
-			Dialogs.OnForm = f =>
-			{
-				if (f.GetType().Name != "DialogForm") return false;
-				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*.")).Text = file;
-				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-				return true;
-			};
-		}
-
 		static TreeView Tree(MainForm main) { return Get<TreeView>(main, "tvwDrives"); }
 
 		/// <summary>A page of an offline configuration: Offline > NodeK > file > Configuration > page.</summary>
@@ -109,7 +97,7 @@ namespace Tests
 			Show(main, 0, 4);											// Configuration Summary
 			Assert.True(Get<MenuItem>(main, "mnuSaveAs").Enabled);
 
-			FileDialogTakes(file);
+			Dialogs.FileName(file);
 			Call(main, "mnuSaveAs_Click", null, EventArgs.Empty);
 			string[] lines = System.IO.File.ReadAllLines(file);
 			Assert.Contains("P\t1024\t1", lines);
@@ -132,7 +120,7 @@ namespace Tests
 			Pump();
 			Assert.True(Get<MenuItem>(main, "mnuSave").Enabled);
 
-			FileDialogTakes(file);
+			Dialogs.FileName(file);
 			Call(main, "mnuSave_Click", null, EventArgs.Empty);
 			comm.PutValue4000(1024, configured);
 			string name = null, err = null;
@@ -176,7 +164,7 @@ namespace Tests
 			Call(main, "WriteCnsFile", 1, file);
 			Call(main, "mnuNew_Click", null, EventArgs.Empty);			// table 2
 
-			FileDialogTakes(file);
+			Dialogs.FileName(file);
 			Call(main, "mnuOpen_Click", null, EventArgs.Empty);			// table 3
 			Assert.Equal("Offline\\Node3\\OfflineFileTests-axis.cns", Tree(main).Nodes[1].Nodes[2].Nodes[0].FullPath);
 			for (int i = 0; i < 2000; i++) Assert.Equal(Value(1, i), Value(3, i));

@@ -71,6 +71,14 @@ namespace Tests
 			return v;
 		}
 
+		/// <summary>Lets the program run until done() holds, at most the given time.</summary>
+		public static bool Until(Func<bool> done, int milliseconds)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+			return done();
+		}
+
 		public static void Pump(int times = 5)
 		{
 			for (int i = 0; i < times; i++) Application.DoEvents();
@@ -116,6 +124,21 @@ namespace Tests
 			Answers = answers.Length > 0 ? answers : new[] { "OK" };
 			OnForm = null;
 			timer.Start();
+		}
+
+		/// <summary>
+		/// Answers Mono's own file dialog with the given path, typed into its name box, and Save or
+		/// Open; any other modal form is left to run.
+		/// </summary>
+		public static void FileName(string file)
+		{
+			OnForm = f =>
+			{
+				if (f.GetType().Name != "DialogForm") return true;
+				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+				f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+				return true;
+			};
 		}
 
 		public static bool Saw(string part)

@@ -26,22 +26,6 @@ namespace Tests
 			return scope;
 		}
 
-		static bool Until(Func<bool> done, int milliseconds)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-			while (!done() && DateTime.Now < end) StartTests.Run(20);
-			return done();
-		}
-
-		/// <summary>Answers the save dialog with the given file, as the user types it.</summary>
-		static bool SaveAs(Form dialog, string file)
-		{
-			if (dialog.GetType().Name != "DialogForm") return true;	// not the file dialog: left to run
-			Control[] all = dialog.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
-			all.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = file;
-			all.OfType<Button>().First(c => c.Text.Replace("&", "") == "Save").PerformClick();
-			return true;
-		}
 
 		[Fact]
 		public void RecordsTheMovingDriveAndExportsTheSamplesAsCsv()
@@ -64,7 +48,7 @@ namespace Tests
 
 			string file = Path.Combine(Path.GetTempPath(), "scopetests-export.csv");
 			File.Delete(file);
-			Dialogs.OnForm = f => SaveAs(f, file);
+			Dialogs.FileName(file);
 			Call(scope, "btnExportData_Click", null, EventArgs.Empty);
 			Dialogs.OnForm = null;
 			string[] lines = File.ReadAllLines(file);

@@ -28,12 +28,6 @@ namespace Tests
 			return main;
 		}
 
-		static bool Until(Func<bool> done, int milliseconds)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-			while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
-			return done();
-		}
 
 		static TreeNode Axis(MainForm main)
 		{
