@@ -156,6 +156,7 @@ namespace Tests
 					Get<CheckBox>(f, "chkAutoStart").Checked = true;
 					Call(f, "chkAutoStart_Click", null, EventArgs.Empty);
 					Call(f, "btnQuickSetup_Click", null, EventArgs.Empty);
+					return true;	// left hidden by its button, as a user leaves it
 				}
 				if (f is frmConfigure) quick = Get<bool>(f, "QuickSetup");
 				return false;
@@ -163,6 +164,7 @@ namespace Tests
 			try
 			{
 				Assert.True(Until(() => quick, 8000));
+				Assert.True(Until(() => main.Enabled, 3000));
 				Assert.Equal(0, Get<frmStartup>(main, "frmstartup").WhereToStart);
 				main.Close();
 

@@ -262,6 +262,8 @@ namespace NorsaLin
                     MainformLog.logmsg(MAINFORM, "Display Startup Wizard");
                     ObjWaitScreen.Close();
                     frmstartup.ShowDialog();
+                    // Mono re-enables this window only when a modal dialog closes, not when it hides (Quick Setup).
+                    this.Enabled = true;
                     MainformLog.logmsg(MAINFORM, "End Display Startup Wizard");
                     if ((Connected == true) && (data_uploaded_ok == true))
                     {
