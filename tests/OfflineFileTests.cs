@@ -54,8 +54,9 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J21_NewAddsAClearedOfflineConfiguration()
+		public void J21_NewAddsAnOfflineConfigurationAtTheDrivesDefaults()
 		{
+			Connect();	// a factory-fresh drive: its values are the defaults
 			comm.PutValueTable(1, 290, 1234);
 			comm.PutStringTable(1, 1008, "BM-101");
 			MainForm main = StartTests.Start(errors);
@@ -63,7 +64,8 @@ namespace Tests
 			TreeNode node = Tree(main).Nodes[1].Nodes[0];
 			Assert.Equal("Offline\\Node1\\New Configuration", node.Nodes[0].FullPath);
 			Assert.Equal(0, Get<int>(main, "CurrentObject"));
-			Assert.Equal(0, Value(1, 290));
+			foreach (int i in new[] { 199, 202, 203, 290 })	// PEMAX, PGEARI, PGEARO, VLIMP
+				Assert.Equal(Value(0, i), Value(1, i));
 			string name = null;
 			comm.GetStringTable(1, 1008, ref name);
 			Assert.Equal("", name);

@@ -107,7 +107,7 @@ namespace Tests
 			Comm4000Class comm = new Comm4000Class();
 			comm.disableDrive4000();
 			comm.PutValue4000(41, 5);
-			comm.PutStringTable(0, 1008, "");	// no motor on the drive, whose page the choice page shows first
+			comm.PutStringTable(0, 1008, "BM-102");	// the drive's motor, not the new configuration's
 			Dialogs.Answer("Yes", "OK");
 			List<int> pages = new List<int>();
 			int refusedOn = 0, model = -1;

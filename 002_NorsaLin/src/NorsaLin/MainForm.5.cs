@@ -1110,9 +1110,20 @@ private void Check_ColdStart_Condition(uint STAT)
 				MessageBox.Show("Six configurations are open already.  Please close one first.", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
-			// The new configuration starts from a cleared table.
+			// The new configuration starts as the drive starts: each parameter at the default of its
+			// description, read by type through ConvertTo (which fills only the output for the type
+			// and leaves u32 and enum words to be taken as they are).
 			for (int i = 0; i < dMaxParameters; i++)
-				commclc.PutValueTable(table, i, 0);
+			{
+				string name = "", unit = "";
+				byte type = 0;
+				uint deflt = 0, min = 0, max = 0, value = 0, attr = 0;
+				ushort reserved = 0, u16;
+				float f; int s32; short s16; sbyte s8; byte u8;
+				commclc.GetParameterDescription((ushort)i, ref name, ref type, ref deflt, ref min, ref max, ref value, ref attr, ref unit, ref reserved);
+				ConvertTo(deflt, type, out f, out s32, out s16, out u16, out s8, out u8);
+				commclc.PutValueTable(table, i, (type == 4 || type == 7) ? deflt : f + s32 + s16 + u16 + s8 + u8);
+			}
 			commclc.PutStringTable(table, 1008, "");
 			commclc.PutStringTable(table, 1460, "");
 			for (int i = 0; i <= 180; i++)

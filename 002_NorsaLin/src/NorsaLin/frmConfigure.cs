@@ -54,6 +54,8 @@ namespace NorsaLin
 			WizardNode = WizNode;
 			QuickSetup = QuickStart;
 			InitializeComponent();
+			// Mono loads ctlConfigure1 before this form's Load: it must know its node first.
+			ctlConfigure1.node = WizNode;
 			this.Controls.AddRange(new System.Windows.Forms.Control[]{ctlConfigure1});
 		}
 
