@@ -144,6 +144,8 @@ namespace Tests
 			Pump();
 			Call(main, "mnuClose_Click", null, EventArgs.Empty);
 			Assert.Equal(new[] { "Node2" }, Tree(main).Nodes[1].Nodes.Cast<TreeNode>().Select(n => n.Text));
+			Assert.Same(Tree(main).Nodes[1].Nodes[0], Tree(main).SelectedNode);	// the selection and the current
+			Assert.Equal(1, Get<int>(main, "CurrentObject"));					// configuration agree: Node2
 			Call(main, "mnuNew_Click", null, EventArgs.Empty);			// the freed slot is taken again
 			Assert.Equal("Node1", Tree(main).Nodes[1].Nodes[1].Text);
 			Assert.Equal(0, Get<int>(main, "CurrentObject"));
@@ -193,6 +195,8 @@ namespace Tests
 			Call(main, "WriteCnsFile", 0, file);
 			Call(main, "ReadCnsFile", 1, file);
 			comm.PutValueTable(1, 290, vplus - 500);
+			long p = 65536; int v = 1500, vs = 0, acc = 10000, dec = 9000, r1 = 0; uint c = 1; short tab = 0, r4 = 0; ushort fn = 0, ft = 0;
+			comm.PutTaskTable(1, 180, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft);	// the last task
 			comm.PutValueTable(1, 1004, Value(0, 1004) + 1);				// another model
 			Call(main, "mnuDownload_Click", null, EventArgs.Empty);
 			Assert.True(Dialogs.Saw("Drive Model Number Mismatch"));
@@ -213,6 +217,10 @@ namespace Tests
 			Assert.True(Dialogs.Saw("software disable the drive now?"));
 			Assert.True(Dialogs.Saw("Configuration has been successfully downloaded to the drive!!!"));
 			double sent = Value(0, 290);
+			p = 0;
+			string err = null;
+			comm.GetTask4000(180, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft, ref err);
+			Assert.Equal(65536, p);
 			comm.PutValue4000(290, vplus);
 			Assert.NotEqual(0, (int)Value(0, 253) & 3);
 			Assert.Equal(vplus - 500, sent);

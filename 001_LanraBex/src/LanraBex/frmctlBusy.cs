@@ -179,18 +179,18 @@ namespace LanraBex
 					case 3:
 						task_iter = 10;
 						task_min = 0;
-						// Chunks of ten tasks, 0-9, 10-19 up to 170-179, make 18 calls for 180
-						// tasks.
+						// Chunks of ten tasks, 0-9, 10-19 up to 170-179, then task 180 alone, make
+						// 19 calls for tasks 0 to 180.
 						task_max = (task_iter - 1);
 						// download tasks to drive
-						while (task_max < number_of_tasks)
+						while (task_min <= number_of_tasks)
 						{
-							offline_stat = commclc.DownloadTasksToDrive4000(offline_node,task_min,task_max);	
+							offline_stat = commclc.DownloadTasksToDrive4000(offline_node,task_min,Math.Min(task_max, number_of_tasks));	
 							if(offline_stat == SUCCESS)
 							{
 								task_min = task_max+1;
 								task_max = task_max + task_iter;
-								// 18 chunks at 11 each take the bar from 600 to 798.
+								// 19 chunks at 11 each take the bar from 600 to 809.
 								if(progressBar1.Value < 800)
 								{
 									//200/18 = 11.11

@@ -1165,8 +1165,11 @@ private void Check_ColdStart_Condition(uint STAT)
 		private void mnuClose_Click(object sender, System.EventArgs e)
 		{
 			CloseOfflineFile();
+			// The tree's selection moves to the first configuration left, or to the Offline root, and
+			// the current configuration follows it (7, none, on the root).
+			tvwDrives.SelectedNode = (offnode > 0) ? tvwDrives.Nodes[1].Nodes[0] : tvwDrives.Nodes[1];
 			CurrentObject = 7;
-			UpdateScreens("Offline", "Offline");
+			UpdateScreens(tvwDrives.SelectedNode.Text, tvwDrives.SelectedNode.FullPath);
 		}
 
 		private void toolBar1_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
