@@ -345,6 +345,7 @@ namespace Tests
 			ListBox sum = Get<ListBox>(cfg, "listBoxConfigSum");
 			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("S20330-CNS"));
 			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains(" 7 "));
+			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("V+ Limit") && i.ToString().EndsWith("RPM"));
 			Close(cfg);
 		}
 	}

@@ -69,6 +69,7 @@ namespace Tests
 			// The drive's fault word (ERRCODE 1502, read-only to the library) is given a fault.
 			double[][] values = (double[][])typeof(Comm4000Class).Assembly.GetType("COMM4000COMLib.SimDrive").GetField("values", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
 			values[0][1502] = 4;
+			new Comm4000Class().PutValue4000(291, 0);	// VLIMN
 			string[] report = null;
 			Open<frmDiagnostics>(main, "mnuDiagnosticWizard_Click", f =>
 			{
@@ -78,6 +79,7 @@ namespace Tests
 			});
 			new Comm4000Class().PutValue4000(24, 1);	// CLRFAULT
 			Assert.Contains("Drive is currently faulted or in a warning state!", report);
+			Assert.Equal(new[] { "(VLIMN)" }, report.Where(r => r.StartsWith("Velocity Loop Limit (VLIM")).Select(r => r.Split(' ')[3]));
 			Assert.Contains("Done, however some checks failed!!!", report);
 			Assert.Empty(errors);
 			main.Close();

@@ -99,8 +99,18 @@ namespace LanraBex
             strValue = strDelimiter1 + strString + strDelimiter2;
             temp = strDelimiter1 + label86.Text;
             listBoxConfigSum.Items.Add(strValue + txtIMinus.Text + temp);
+            strString = label55.Text;
+            strValue = strDelimiter1 + strString + strDelimiter2;
+            temp = strDelimiter1 + label42.Text;
             listBoxConfigSum.Items.Add(strValue + txtVelPlus.Text + temp);
+            strString = label56.Text;
+            strValue = strDelimiter1 + strString + strDelimiter2;
+            temp = strDelimiter1 + label43.Text;
             listBoxConfigSum.Items.Add(strValue + txtVelMinus.Text + temp);
+            strString = label44.Text;
+            strValue = strDelimiter1 + strString + strDelimiter2;
+            // The position error limit has no unit label, so the suffix is empty.
+            temp = "";
             listBoxConfigSum.Items.Add(strValue + txtPosErr.Text + temp);
             strString = "EncOut";
             strValue = strDelimiter1 + strString + strDelimiter2;

@@ -450,7 +450,7 @@ namespace NorsaLin
 					commclc.GetValue4000(291, ref dValue);
 					if (dValue <= MIN_SPEED)
 					{
-						sMessage = "Velocity Loop Limit (VLIMP) is less than or equal to " + MIN_SPEED.ToString() + ".";
+						sMessage = "Velocity Loop Limit (VLIMN) is less than or equal to " + MIN_SPEED.ToString() + ".";
 						lstDiagnostics.Items.Add(sMessage);
 						lstDiagnostics.Items.Add("");
 						PASSED = false;
@@ -459,7 +459,7 @@ namespace NorsaLin
 					commclc.GetValue4000(290, ref dValue);
 					if (dValue <= MIN_SPEED)
 					{
-						sMessage = "Velocity Loop Limit (VLIMN) is less than or equal to " + MIN_SPEED.ToString() + ".";
+						sMessage = "Velocity Loop Limit (VLIMP) is less than or equal to " + MIN_SPEED.ToString() + ".";
 						lstDiagnostics.Items.Add(sMessage);
 						lstDiagnostics.Items.Add("");
 						PASSED = false;
@@ -477,7 +477,7 @@ namespace NorsaLin
 					commclc.GetValue4000(217, ref dValue);
 					if (dValue <= MIN_SPEED)
 					{
-						sMessage = "Velocity Clamp within the Position Loop (PVMAXP) is less than or equal to " + MIN_SPEED.ToString() + ".";
+						sMessage = "Velocity Clamp within the Position Loop (PVMAXN) is less than or equal to " + MIN_SPEED.ToString() + ".";
 						lstDiagnostics.Items.Add(sMessage);
 						lstDiagnostics.Items.Add("");
 						PASSED = false;
@@ -486,7 +486,7 @@ namespace NorsaLin
 					commclc.GetValue4000(219, ref dValue);
 					if (dValue <= MIN_SPEED)
 					{
-						sMessage = "Velocity Clamp within the Position Loop (PVMAXN) is less than or equal to " + MIN_SPEED.ToString() + ".";
+						sMessage = "Velocity Clamp within the Position Loop (PVMAXP) is less than or equal to " + MIN_SPEED.ToString() + ".";
 						lstDiagnostics.Items.Add(sMessage);
 						lstDiagnostics.Items.Add("");
 						PASSED = false;
