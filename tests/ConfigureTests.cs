@@ -25,16 +25,19 @@ namespace Tests
 		public void MotorTabListsBothDatabasesAndWritesTheChosenMotor()
 		{
 			Connect();
+			ctlConfigure cfg = Online(1);
+			ComboBox motors = Get<ComboBox>(cfg, "cmbMotor");
+
+			// A motor added to the user database while the page is open is listed when the list opens again.
 			ConnectionClass con = new ConnectionClass();
 			con.Open("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + System.IO.Path.GetFullPath("yourMotor.mdb"), "", "", -1);
 			RecordsetClass rs = new RecordsetClass();
 			rs.Open("select * from Motors", con, CursorTypeEnum.adOpenKeyset, LockTypeEnum.adLockOptimistic, -1);
-			if (rs.BOF) rs.AddNew("Name", "USER-1");
-
-			ctlConfigure cfg = Online(1);
-			ComboBox motors = Get<ComboBox>(cfg, "cmbMotor");
+			string added = "USER-" + (rs.RecordCount + 1);
+			rs.AddNew("Name", added);
+			Call(cfg, "cmbMotor_DropDown", motors, System.EventArgs.Empty);
 			Assert.Contains("BM-101", motors.Items.Cast());
-			Assert.Contains("USER-1", motors.Items.Cast());
+			Assert.Contains(added, motors.Items.Cast());
 
 			motors.SelectedIndex = motors.Items.IndexOf("BM-301");
 			Assert.Equal(58, Value(0, 1466));     // Ke

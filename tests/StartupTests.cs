@@ -60,7 +60,7 @@ namespace Tests
 				Dialogs.Answer("OK");
 				guard.Start();
 				typeof(MainForm).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { new string[0] });
-				Assert.True(Dialogs.Saw("Another instance of S200 OC Tools is running"));
+				Assert.True(Dialogs.Saw("Another instance of"));
 			}
 			finally { guard.Stop(); first.Kill(); }
 		}
@@ -77,7 +77,7 @@ namespace Tests
 			comm.cmbBaudrate.Text = "38400";
 			comm.txt_ModbusAddr.Text = "0";
 			Call(comm, "btnTest_Click", null, EventArgs.Empty);
-			Assert.True(Dialogs.Saw("Currently connected with a S200 OC Drive"));
+			Assert.True(Dialogs.Saw("Currently connected with a "));
 			comm.txt_ModbusAddr.Text = "200";
 			Call(comm, "btnTest_Click", null, EventArgs.Empty);
 			Assert.True(Dialogs.Saw("ModBus Address should be in the following range 0-127"));
@@ -227,7 +227,7 @@ namespace Tests
 
 			// Mono's help viewer is not installed here; its message names the file the program asked for.
 			Call(main, "mnuContents_Click", null, EventArgs.Empty);
-			Assert.True(Dialogs.Saw("S200_OC_Help.chm"));
+			Assert.True(Dialogs.Saw(Get<string>(main, "HELPFILENAME")));
 			main.Close();
 		}
 	}

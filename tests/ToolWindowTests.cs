@@ -92,18 +92,21 @@ namespace Tests
 			MainForm main = Main(errors, "-inhouse");
 			new Comm4000Class().PutValue4000(2, 12345);
 			bool hidden = false;
-			string shown = null;
+			string shown = null, empty = null;
 			Open<frmEditOnline>(main, "mnuEditVarOnline_Click", f =>
 			{
 				ComboBox var1 = Get<ComboBox>(f, "cmbVar1");
 				hidden = var1.Items.Contains("P4");		// indices the drive does not describe are hidden
 				var1.Text = "ACCR";
+				Get<ComboBox>(f, "cmbVar2").Text = "";	// a row left unselected
 				Wait(() => Get<TextBox>(f, "txtVar1").Text.StartsWith("12345"));
 				shown = Get<TextBox>(f, "txtVar1").Text;
+				empty = Get<Label>(f, "lblVar2").Text;
 				Call(f, "btnExit_Click", null, EventArgs.Empty);
 			});
 			Assert.True(hidden);
 			Assert.Equal("12345 rpm/s", shown);
+			Assert.Equal("", empty);	// an unselected row stays blank
 			Assert.Empty(errors);
 			main.Close();
 		}

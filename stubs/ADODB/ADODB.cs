@@ -1,5 +1,6 @@
 // Stand-in for the ADO database library (ADODB): a small working replacement that keeps the
 // table Motors in a DataSet XML file (DataSet.ReadXml/WriteXml with schema) named by "Data Source=".
+// Each Recordset.Open reads the file as it is then, and each Update writes that recordset's copy back.
 using System;
 using System.Data;
 using System.Linq;
@@ -13,7 +14,6 @@ namespace ADODB
 	public class ConnectionClass
 	{
 		internal string Path;
-		internal DataSet Data;
 
 		public void Open(string ConnectionString, string UserID, string Password, int Options)
 		{
@@ -23,13 +23,14 @@ namespace ADODB
 				if (kv.Length == 2 && kv[0].Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
 					Path = kv[1].Trim();
 			}
-			Data = new DataSet();
-			Data.ReadXml(Path, XmlReadMode.ReadSchema);
+			Read();
 		}
 
-		internal void Save()
+		internal DataSet Read()
 		{
-			Data.WriteXml(Path, XmlWriteMode.WriteSchema);
+			DataSet data = new DataSet();
+			data.ReadXml(Path, XmlReadMode.ReadSchema);
+			return data;
 		}
 	}
 
@@ -57,7 +58,7 @@ namespace ADODB
 			string sql = ((string)Source).Trim();
 			int from = sql.LastIndexOf(" from ", StringComparison.OrdinalIgnoreCase);
 			string cols = sql.Substring("select".Length, from - "select".Length).Trim();
-			table = con.Data.Tables[sql.Substring(from + " from ".Length).Trim()];
+			table = con.Read().Tables[sql.Substring(from + " from ".Length).Trim()];
 			if (cols == "*")
 				columns = table.Columns.Cast<DataColumn>().ToArray();
 			else
@@ -109,7 +110,7 @@ namespace ADODB
 		public void Update(object Fields, object Values)
 		{
 			table.Rows[pos][(string)Fields] = Values;
-			con.Save();
+			table.DataSet.WriteXml(con.Path, XmlWriteMode.WriteSchema);
 		}
 	}
 }

@@ -41,11 +41,12 @@ namespace COMM4000COMLib
 			return byIndex.TryGetValue(idx, out d) ? d : new Desc { Name = "P" + idx, Hidden = true };
 		}
 
+		// An empty name is found as index 0, which the program takes for an unselected parameter box.
 		public static int Find(string name, out int idx)
 		{
 			if (name != null && byName.TryGetValue(name.Trim(), out idx)) return 1;
 			idx = 0;
-			return name != null && name.StartsWith("P") && int.TryParse(name.Substring(1), out idx) ? 1 : 0;
+			return string.IsNullOrEmpty(name) || name.StartsWith("P") && int.TryParse(name.Substring(1), out idx) ? 1 : 0;
 		}
 	}
 }
