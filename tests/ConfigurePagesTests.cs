@@ -119,6 +119,7 @@ namespace Tests
 			ctlConfigure cfg = ConfigureTests.Online(9);
 			cfg.pages = 10;
 			Assert.Equal("3", Get<TextBox>(cfg, "txtCmdPulse").Text);
+			Assert.Equal("40", Get<ComboBox>(cfg, "cmbGearFilt").Text);	// the drive's filter code 4
 
 			Enter(cfg, "txtCmdPulse", "4");
 			Assert.Equal(4, Value(0, 64));
@@ -344,7 +345,8 @@ namespace Tests
 			cfg.pages = 2;
 			ListBox sum = Get<ListBox>(cfg, "listBoxConfigSum");
 			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("S20330-CNS"));
-			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains(" 7 "));
+			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains(" 7 ") && i.ToString().EndsWith("%"));
+			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("Digital Input Filter") && i.ToString().EndsWith("40"));
 			Assert.Contains(sum.Items.Cast<object>(), i => i.ToString().Contains("V+ Limit") && i.ToString().EndsWith("RPM"));
 			Close(cfg);
 		}

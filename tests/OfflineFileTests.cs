@@ -198,6 +198,15 @@ namespace Tests
 			long p = 65536; int v = 1500, vs = 0, acc = 10000, dec = 9000, r1 = 0; uint c = 1; short tab = 0, r4 = 0; ushort fn = 0, ft = 0;
 			comm.PutTaskTable(1, 180, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft);	// the last task
 			comm.PutValueTable(1, 1004, Value(0, 1004) + 1);				// another model
+			MouseEventArgs up = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+			Tree(main).SelectedNode = Tree(main).Nodes[0];				// the Online root: no offline slot is current, so no menu
+			Pump();
+			Call(main, "tvwDrives_MouseUp", main, up);
+			Assert.Null(main.ContextMenu);
+			Tree(main).SelectedNode = Tree(main).Nodes[1].Nodes[0];
+			Pump();
+			Call(main, "tvwDrives_MouseUp", main, up);
+			Assert.NotNull(main.ContextMenu);
 			Call(main, "mnuDownload_Click", null, EventArgs.Empty);
 			Assert.True(Dialogs.Saw("Drive Model Number Mismatch"));
 			Assert.Equal(vplus, Value(0, 290));

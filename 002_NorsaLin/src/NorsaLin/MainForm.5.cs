@@ -505,7 +505,7 @@ private void Check_ColdStart_Condition(uint STAT)
         /// </summary>
         private void tvwDrives_MouseUp(object sender, MouseEventArgs e)
         {
-            if (CurrentObject < 0 || !Connected) return;
+            if (CurrentObject < 0 || CurrentObject > 5 || !Connected) return;
 
             if (offnode <= 0)
                 return;
@@ -536,7 +536,7 @@ private void Check_ColdStart_Condition(uint STAT)
         private void mnuDownload_Click(object sender, System.EventArgs e)
         {
             // CurrentObject must be an offline slot, 0-5, at this point. tvwDrives_MouseUp returns
-            // earlier when it is below 0.
+            // earlier when it is outside 0-5.
             // The control's node is set only when one of its pages is shown, so it is set here.
             CfgOffline[CurrentObject].node = CurrentObject + 1;
             CfgOffline[CurrentObject].DownloadToDrive();
