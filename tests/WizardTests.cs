@@ -110,11 +110,17 @@ namespace Tests
 			comm.PutStringTable(0, 1008, "BM-102");	// the drive's motor, not the new configuration's
 			Dialogs.Answer("Yes", "OK");
 			List<int> pages = new List<int>();
-			int refusedOn = 0, model = -1;
+			int refusedOn = 0, model = -1, offlineNode = -1;
 			bool shown = false;
 			Wizard(main, "mnuSetupWizard_Click", (f, cfg) =>
 			{
 				shown = Get<Panel>(cfg, "pnlOffline").Visible;
+				// Online, then back to offline after the link is lost: the wizard's own node returns.
+				Get<RadioButton>(cfg, "rdiOnline").Checked = true;
+				comm.ClosePort();
+				Get<RadioButton>(cfg, "rdiOffline").Checked = true;
+				offlineNode = cfg.node;
+				comm.UseComPortSettings(1, 38400, 300, 300, 10);
 				Get<ComboBox>(cfg, "cmbDrive").SelectedIndex = 0;	// the model of the connected drive
 				for (int i = 0; i < 20 && cfg.pages != 19; i++)
 				{
@@ -133,6 +139,7 @@ namespace Tests
 			}, f => f is frmctlBusy);
 			Assert.Equal(new[] { 3, 4, 5, 6, 7, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 }, pages);
 			Assert.True(shown);
+			Assert.Equal(1, offlineNode);
 			Assert.Equal(0, model);
 			Assert.Equal(4, refusedOn);
 			Assert.True(Dialogs.Saw("Do you want to download this configuration to drive?"));

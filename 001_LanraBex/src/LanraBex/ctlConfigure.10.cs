@@ -442,8 +442,8 @@ namespace LanraBex
         }
 
         /// <summary>
-        /// Every change of the online/offline choice first pings the drive. Without an answer, the
-        /// choice is reset to offline and the handler returns before the node is changed.
+        /// A change to online first pings the drive. Without an answer, the choice is reset to
+        /// offline and the handler returns before the node is changed.
         /// </summary>
         private void rdiOnline_CheckedChanged(object sender, EventArgs e)
         {
@@ -451,10 +451,14 @@ namespace LanraBex
             string sDriveConnectionStatus = "";
 
             // Check Drive Connection Status
-            iConnectionStatus = commclc.pingDrive4000(ref sDriveConnectionStatus);
+            if (rdiOnline.Checked == true)
+            {
+                iConnectionStatus = commclc.pingDrive4000(ref sDriveConnectionStatus);
+            }
             if (iConnectionStatus != 1)
             {
                 // Not connected - do not allow online setting
+                Setup_Wizard_Node = Node;
                 rdiOnline.Checked = false;
                 rdiOffline.Checked = true;
                 MessageBox.Show("A Drive is not currently connected!!!", "S200 OC Tools", MessageBoxButtons.OK, MessageBoxIcon.Error);
