@@ -279,6 +279,14 @@ namespace Tests
 			comm.GetTaskTable(6, 1, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft);
 			Assert.Equal(40000, p);
 			Assert.Equal("1500", Get<ListView>(cfg, "listViewMoTask").Items[1].SubItems[5].Text);
+
+			// The task started by input 2 is written again with that same input: no conflict, no refusal.
+			Get<ComboBox>(cfg, "cmbTaskStartType").SelectedIndex = 1;
+			Get<ComboBox>(cfg, "cmbTaskSelType").SelectedIndex = 1;
+			Call(cfg, "btnEnterProfile_Click", null, EventArgs.Empty);
+			Get<TextBox>(cfg, "txtVelocity1").Text = "1600";
+			Call(cfg, "btnEnterProfile_Click", null, EventArgs.Empty);
+			Assert.Equal("1600", Get<ListView>(cfg, "listViewMoTask").Items[1].SubItems[5].Text);
 			Close(cfg);
 		}
 

@@ -704,9 +704,9 @@ namespace LanraBex
                     }
                     break;
             }
-            // The input being tied to TaskID itself also lands here. The user is then warned that
-            // the same task will be deleted.
-            if (TempDouble2 != 0)
+            // An input already tied to TaskID itself is not treated as a conflict, so that task is
+            // kept.
+            if (TempDouble2 != 0 && TempDouble2 != TaskID)
             {
                 TaskString = TempDouble2.ToString();
                 bAns = "The desired Start Move Discrete input is already being used by a previously setup motion task (Task #" + TaskString + ").  Do you still want to use this input?  If you say YES, then the desired motion task will be written AND Task #" + TaskString + " will be deleted!!!";
