@@ -10,7 +10,7 @@ namespace LanraBex
 	{
 		/// <summary>
 		/// Fills the task editor from row tempid of listViewMoTask. Row 0 is the home move and is
-		/// never edited here. Rows with fewer than TUNING_SCREEN subitems are skipped, because the
+		/// never edited here. Rows with TUNING_SCREEN or fewer subitems are skipped, because the
 		/// columns read below run up to index TUNING_SCREEN.
 		/// </summary>
 		private void Populate_Profile_Editor(int tempid)
@@ -41,7 +41,7 @@ namespace LanraBex
 			vLen = listViewMoTask.Items[tempid].SubItems.Count;
 			// Guards the subitem reads below. A shorter row would throw on the GEARING_SCREEN or
 			// TUNING_SCREEN column.
-			if (vLen < TUNING_SCREEN)
+			if (vLen <= TUNING_SCREEN)
 				return;
 
 			taskSelection = listViewMoTask.Items[tempid].SubItems[(int)0x2].Text; // Selection
