@@ -629,18 +629,19 @@ namespace LanraBex
 							action = 2;
 						break;
 					case 2:
-						// The results of the min and max lookups are not checked; if a lookup
-						// fails, min and max stay 0. Out-of-range values are clamped rather than
-						// refused; for example, with max 3000 a typed 5000 is written as 3000.
+						// If the min or max lookup fails, no range check is made. Out-of-range
+						// values are clamped rather than refused; for example, with max 3000 a
+						// typed 5000 is written as 3000.
 						res = commclc.GetMinValue4000(Node, pdid, ref min); 
-						res = commclc.GetMaxValue4000(Node, pdid, ref max);
-						if (valfrompdidtxt < min)
+						if (res == 1)
+							res = commclc.GetMaxValue4000(Node, pdid, ref max);
+						if (res == 1 && valfrompdidtxt < min)
 						{
 							txt = "Variable Out of Range!!!  Variable will be set to its minimum value.";
 							MessageBox.Show(txt);
 							valfrompdidtxt = min;
 						}
-						else if (valfrompdidtxt > max)
+						else if (res == 1 && valfrompdidtxt > max)
 						{
 							txt = "Variable Out of Range!!!  Variable will be set to its maximum value.";
 							MessageBox.Show(txt);
@@ -650,14 +651,15 @@ namespace LanraBex
 						break;
 					case 3:
 						res = commclc.GetMinValue4000(Node, pdid, ref min); 
-						res = commclc.GetMaxValue4000(Node, pdid, ref max);
-						if (valfrompdidtxt < min)
+						if (res == 1)
+							res = commclc.GetMaxValue4000(Node, pdid, ref max);
+						if (res == 1 && valfrompdidtxt < min)
 						{
 							txt = "Variable Out of Range!!!  Variable will be set to its minimum value.";
 							MessageBox.Show(txt);
 							valfrompdidtxt = min;
 						}
-						else if (valfrompdidtxt > max)
+						else if (res == 1 && valfrompdidtxt > max)
 						{
 							txt = "Variable Out of Range!!!  Variable will be set to its maximum value.";
 							MessageBox.Show(txt);
