@@ -67,8 +67,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 
 		//REQID 1461(KE data of use from the motor_data_use_SFD) -> drive's kevalue(1006)
 		Status = commclc.GetValue4000(1461, ref result);
-		// When a read fails, result keeps the last value read, and that value is still written to
-		// the drive below.
+		// When a read fails, the matching write to the drive below is skipped.
 		if(Status == 1)
 		{
 			// Ke is converted before rounding, so the label and the drive both get the converted
@@ -79,6 +78,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the Ke
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1466, result);
 		else 
@@ -94,6 +94,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the Kt
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1467, result);
 		else 
@@ -109,6 +110,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the Inertia
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1468, result);
 		else 
@@ -126,6 +128,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the Inductance
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1469, result);
 		else 
@@ -141,6 +144,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the Resistance
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1470, result);
 		else 
@@ -156,6 +160,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the PoleCount
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1017, result);
 		else 
@@ -171,6 +176,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the Ics
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1471, result);
 		else 
@@ -185,6 +191,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the IPeak
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1475, result);
 		else 
@@ -203,6 +210,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix the thermal time
+		if (Status == 1)
 		if (Node == 0)
 			Status = commclc.PutValue4000(1472, result);
 		else 
@@ -228,6 +236,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 
 		//To fix maxbusvoltage
+		if (Status == 1)
 		if (Node == 0)
 		{
 			// Status returned to the caller comes only from this last write, so earlier read or
