@@ -330,16 +330,26 @@ namespace Tests
 			ctlConfigure cfg = ConfigureTests.Online(19);
 			Get<ComboBox>(cfg, "cmbTaskID").SelectedIndex = 0;
 			Get<TextBox>(cfg, "txtDistance1").Text = "65536";
+			// Task 2 follows: its ramp starts where the first task ends and lasts velocity / acceleration.
+			long p = 100000; int v = 1000, vs = 10000, acc = 10000, dec = 10000, r1 = 0; uint c = 0; short tab = 0, r4 = 0; ushort fn = 0, ft = 0;
+			string err = "";
+			comm.PutTask4000(2, ref p, ref v, ref vs, ref acc, ref dec, ref c, ref r1, ref tab, ref r4, ref fn, ref ft, ref err);
+			Get<ComboBox>(cfg, "cmbNextTaskID").SelectedIndex = 2;
 			int points = -1;
+			double ramp = 0, speed = 0;
 			Dialogs.OnForm = f =>
 			{
 				Gigasoft.ProEssentials.Pesgo plot = Get<Gigasoft.ProEssentials.Pesgo>(f, "Pesgo1");
 				points = plot.PeData.Points;
+				ramp = plot.PeData.X[0, 5] - plot.PeData.X[0, 4];
+				speed = plot.PeData.Y[0, 5];
 				f.Close();
 				return true;
 			};
 			Call(cfg, "btnPreview_Click", null, EventArgs.Empty);
 			Assert.True(points > 0);
+			Assert.True(speed > 0);
+			Assert.Equal(speed / 10000, ramp, 3);
 			Close(cfg);
 		}
 

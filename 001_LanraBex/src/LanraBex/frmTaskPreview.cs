@@ -579,8 +579,9 @@ namespace LanraBex
 						}
 						Pt++;
 						// This count check is the only exit for a chain that never reaches
-						// NextTask 0, so a looping chain stops once Pt passes 20.
-						if (Pt <= 20)
+						// NextTask 0, so a looping chain stops once Pt passes 16, which keeps
+						// the up to four points written before the next check within the 20.
+						if (Pt <= 16)
 						{
 							step = 2;
 						}
@@ -652,9 +653,9 @@ namespace LanraBex
 						if (NextTask > 0)
 						{
 							GetTask(out NextDistance, out NextVelocity, out NextAccel, out NextDecel, out NextBlended, out FutureNextTask, out NextDwell);
-							// The cast is needed because both values are int. For example,
-							// 1000/300 would truncate to 3 instead of 3.33.
-							Time5 = Time4 + (double)NextVelocity/NextAccel;
+							// The next ramp starts at Time4; CalculateProfile adds its
+							// acceleration time.
+							Time5 = Time4;
 							Distance = NextDistance;
 							Velocity = NextVelocity;
 							Accel = NextAccel;
