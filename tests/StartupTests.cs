@@ -86,13 +86,32 @@ namespace Tests
 			Call(comm, "btnTest_Click", null, EventArgs.Empty);
 			Assert.True(Dialogs.Saw("Drive is not connected"));
 
-			// OK in the wizard opened from the menu: the port reaches MainForm and its link check connects.
+			// OK in the wizard opened from the menu: an address over 127 keeps it open to be corrected;
+			// then the port reaches MainForm and its link check connects.
+			bool kept = false, posted = false;
 			Dialogs.OnForm = f =>
 			{
-				if (f == comm) { comm.cmbPort.SelectedIndex = 0; comm.txt_ModbusAddr.Text = "0"; Call(comm, "btnOK_Click", null, EventArgs.Empty); }
+				// Posted to the wizard's own loop, so that the range message gets answered.
+				if (f == comm && !posted)
+				{
+					posted = true;
+					comm.BeginInvoke(new Action(() =>
+					{
+						comm.cmbPort.SelectedIndex = 0;
+						comm.txt_ModbusAddr.Text = "200";
+						Call(comm, "btnOK_Click", null, EventArgs.Empty);
+						comm.BeginInvoke(new Action(() =>
+						{
+							kept = comm.Visible;
+							comm.txt_ModbusAddr.Text = "0";
+							Call(comm, "btnOK_Click", null, EventArgs.Empty);
+						}));
+					}));
+				}
 				return f == comm;
 			};
 			Call(main, "mnuCommunication_Click", null, EventArgs.Empty);
+			Assert.True(kept);
 			Assert.Equal(1, main.Port);
 			Assert.True(Until(() => Get<TreeView>(main, "tvwDrives").Nodes[0].Nodes.Count > 0, 5000));
 			Assert.Equal("COM1", Get<TreeView>(main, "tvwDrives").Nodes[0].Nodes[0].Text);

@@ -311,6 +311,7 @@ namespace NorsaLin
                 if ((nModbusAddr < 0) || (nModbusAddr > 127))
                 {
                     MessageBox.Show("ModBus Address should be in the following range 0-127", "ModBus range Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
                 else
                 {
@@ -329,7 +330,8 @@ namespace NorsaLin
                     // port 1 and index 3 gives port 4. Reordering or adding items to cmbPort
                     // changes this mapping.
                     Port = cmbPort.SelectedIndex + 1;
-                    Baud = Int32.Parse(cmbBaudrate.Text);
+                    if (cmbBaudrate.SelectedIndex != -1)
+                        Baud = Int32.Parse(cmbBaudrate.Text);
 
 
                     nErr = commclc.UseComPortSettings(Port, Baud, cReceiptionTimeoutDefault, cCommunicationTimeoutDefault, cModbusPauseTimeoutDefault);
@@ -417,8 +419,8 @@ namespace NorsaLin
                 // Drops the leading "COM" from the port text, so "COM4" gives 4. The Test path
                 // reads the port number from the text, while OK reads it from the index.
                 tmpPort = Int32.Parse(cmbPort.Text.Substring(3));
-                Baud = Int32.Parse(cmbBaudrate.Text.ToString());
-                Status = commclc.UseComPortSettings(tmpPort, Baud, cReceiptionTimeoutDefault, cCommunicationTimeoutDefault, cModbusPauseTimeoutDefault);
+                tmpBaud = Int32.Parse(cmbBaudrate.Text.ToString());
+                Status = commclc.UseComPortSettings(tmpPort, tmpBaud, cReceiptionTimeoutDefault, cCommunicationTimeoutDefault, cModbusPauseTimeoutDefault);
                 if (Status == SUCCESS)
                 {
                     Thread.Sleep(300);
