@@ -49,7 +49,8 @@ namespace Tests
 			MainForm main = StartTests.Start(errors);
 			Comm4000Class comm = new Comm4000Class();
 			Dialogs.Answer("No", "OK");
-			int testPage = 0, endPage = 0;
+			int testPage = 0;
+			bool finished = false;
 			double before = 0, limit = 0, rev = 0, moved = 0, jog = 0, restored = 0;
 			string advanced = null;
 			Wizard(main, "mnuQuickSetupWizard_Click", (f, cfg) =>
@@ -74,10 +75,10 @@ namespace Tests
 				Call(cfg, "btnJogCW_MouseLeave", null, EventArgs.Empty);
 				Call(cfg, "btnQWAdvanced_Click", null, EventArgs.Empty);
 
-				Call(f, "btnFinish2_Click", null, EventArgs.Empty);	// "No": back to the motor page
-				endPage = cfg.pages;
+				Call(f, "btnFinish2_Click", null, EventArgs.Empty);	// "No": the wizard closes
+				finished = f.retval;
 				restored = Value(0, 1011);
-				Call(f, "btnCancel2_Click", null, EventArgs.Empty);
+				if (!finished) Call(f, "btnCancel2_Click", null, EventArgs.Empty);	// a wizard left open would hang the test
 			}, f =>
 			{
 				if (f is frmQuickStartAdv) advanced = Get<TextBox>(f, "txtIPlus").Text;
@@ -89,7 +90,7 @@ namespace Tests
 			Assert.Equal(rev, moved);
 			Assert.Equal(100, jog);
 			Assert.Equal("20", advanced);
-			Assert.Equal(4, endPage);
+			Assert.True(finished);
 			Assert.NotEqual(20, before);
 			Assert.Equal(before, restored);
 			Assert.False(Application.OpenForms.Cast<Form>().Any(o => o is frmConfigure));

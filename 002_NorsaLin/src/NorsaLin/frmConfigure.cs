@@ -459,8 +459,7 @@ namespace NorsaLin
 
 		/// <summary>
 		/// Quick setup writes the six limit buffers to the drive whichever answer is given. Yes
-		/// switches to full setup at drive setup. No returns to the motor page with QuickSetup
-		/// still true, so the form stays open.
+		/// switches to full setup at drive setup. No finishes the wizard and closes the form.
 		/// </summary>
 		private void btnFinish2_Click(object sender, System.EventArgs e)
 		{
@@ -490,9 +489,8 @@ namespace NorsaLin
 					rc = commclc.PutValue4000(291, ctlConfigure1.VLIMN_Buffer);
 					rc = commclc.PutValue4000(219, ctlConfigure1.PVMAXP_Buffer);
 					rc = commclc.PutValue4000(217, ctlConfigure1.PVMAXN_Buffer);
-					Page = MOTOR_SCREEN;
-					ctlConfigure1.pages = Page;
-					PanelSelection(Page);
+					retval = true;
+					Close();
 				}
 			}
 	
