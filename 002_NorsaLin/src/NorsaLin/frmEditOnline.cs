@@ -549,7 +549,7 @@ namespace NorsaLin
 			for(int i = 1;i<size;++i)
 			{
 				place = ListArray[i];
-				if (place != null && ok == SUCCESS)
+				if (place != null)
 				{
 					cmbVar1.Items.Add(place); 
 					cmbVar2.Items.Add(place);
@@ -919,7 +919,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{	// converts to hex
 				// Hex readout example: a result of "255" is shown as "0xff". Other names are shown
 				// as the value, a space, and the unit.
@@ -945,7 +945,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{
 				txtVar2.Text = "0x"+Convert.ToString(Convert.ToInt32(result),16);
 			}
@@ -968,7 +968,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{	//HEX case
 				txtVar3.Text = "0x" + Convert.ToString(Convert.ToInt32(result),16);
 			}
@@ -991,7 +991,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{
 				txtVar4.Text = "0x" + Convert.ToString(Convert.ToInt32(result),16);
 			}
@@ -1014,7 +1014,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);	//result, units, label
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{
 				txtVar5.Text = "0x"+Convert.ToString(Convert.ToInt32(result),16);
 			}
@@ -1037,7 +1037,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{
 				txtVar6.Text = "0x"+Convert.ToString(Convert.ToInt32(result),16);
 			}
@@ -1060,7 +1060,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);		// result, lab, isreadonly, units
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{
 				txtVar7.Text = "0x"+Convert.ToString(Convert.ToInt32(result),16);
 			}
@@ -1083,7 +1083,7 @@ namespace NorsaLin
 			if (CheckDriveAlive() != SUCCESS)
 				return;
 			GetValCombo(vname, out result, out lab, out isreadonly, out units);
-			if (ishex(vname) == YES)
+			if (ishex(vname) == YES && result != "")
 			{
 				txtVar8.Text = "0x"+Convert.ToString(Convert.ToInt32(result),16);
 			}
