@@ -244,9 +244,9 @@ namespace NorsaLin
 			// Parameter 99 arrives as a double; the uint casts below drop any fraction.
 			commclc.GetValue4000(99,ref val);
 
-			// hi keeps bits 8 to 15 in place while lo takes bits 0 to 7; a raw value of 0x0408
-			// gives hi 0x0400 and lo 0x08.
-			hi = (uint)val & 0x0000FF00;
+			// hi takes bits 8 to 15 shifted down while lo takes bits 0 to 7; a raw value of 0x0408
+			// gives hi 0x04 and lo 0x08.
+			hi = ((uint)val & 0x0000FF00) >> 8;
 			lo = (uint)val & 0x000000FF;
 
 			update_hi_radio_controls(hi);
@@ -345,12 +345,13 @@ namespace NorsaLin
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			double val = 0;
+			get_opmode_radio_settings(ref val);
 			commclc.PutValue4000(99,val);
 			this.Close();
 		
 		}
 
-		private int get_opmode_radio_settings_hi(int val)
+		private int get_opmode_radio_settings_hi(ref int val)
 		{
 			int iRV = SUCCESS;
 
@@ -384,7 +385,7 @@ namespace NorsaLin
 			return iRV;
 		}
 
-		private int get_opmode_radio_settings_lo(int val)
+		private int get_opmode_radio_settings_lo(ref int val)
 		{
 			int iRV = SUCCESS;
 
@@ -416,7 +417,7 @@ namespace NorsaLin
 			return iRV;
 		}
 
-		private int get_opmode_radio_settings(double val)
+		private int get_opmode_radio_settings(ref double val)
 		{
 			int iRV = SUCCESS;
 			int hi=0;
@@ -424,8 +425,10 @@ namespace NorsaLin
 
 			val = 0;
 
-			iRV = get_opmode_radio_settings_hi(hi);
-			iRV = get_opmode_radio_settings_lo(lo);
+			iRV = get_opmode_radio_settings_hi(ref hi);
+			iRV = get_opmode_radio_settings_lo(ref lo);
+			// Hi goes to bits 8 to 15 and lo to bits 0 to 7, as the load reads them.
+			val = (hi << 8) | lo;
 
 			return iRV;
 		}
