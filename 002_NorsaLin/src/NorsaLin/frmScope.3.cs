@@ -347,10 +347,9 @@ namespace NorsaLin
                         // between monochrome and colour printing.
                         enhUse = Convert.ToBoolean( this.Pesgo1.PeUserInterface.Menu.CustomMenuState[ 1, 0] );
 
-                        // cus is still UnChecked at this point because it is only changed in the
-                        // menu 1 branch. So this line always unchecks item 1 of menu 2, and the
-                        // orientation below is always Portrait.
-                        this.Pesgo1.PeUserInterface.Menu.CustomMenuState[2, 1] = cus;
+                        // Item 1 of menu 2 is read here, so the orientation below follows the
+                        // user's submenu choice.
+                        cus = (Gigasoft.ProEssentials.Enums.CustomMenuState)this.Pesgo1.PeUserInterface.Menu.CustomMenuState[2, 1];
 
                         Gigasoft.ProEssentials.Enums.DefOrientation doPrintOrientation;
 
