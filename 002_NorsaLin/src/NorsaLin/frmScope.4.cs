@@ -585,9 +585,14 @@ namespace NorsaLin
                         if (tempdo == 8
                             || (tempdo == 4))
                         {
-                            // A null SelectedItem would throw on ToString, so a task ID must be
-                            // chosen before Start is pressed.
+                            // A task ID must be chosen before Start is pressed; with none
+                            // selected, nothing is sent to the drive.
                             object temp = this.cmbTaskID.SelectedItem;
+                            if (temp == null)
+                            {
+                                System.Windows.Forms.MessageBox.Show("A task ID needs to be selected first!!!");
+                                return;
+                            }
                             double tempDou = International.get_dnum(temp.ToString(), culturio);
                             // Writing the task number to parameter 322 is what starts the motion
                             // task.
