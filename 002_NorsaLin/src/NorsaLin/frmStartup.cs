@@ -347,8 +347,20 @@ namespace NorsaLin
             Microsoft.Win32.RegistryKey objRegKey = null;
 
             // Opening HKLM\SOFTWARE for writing usually needs administrator rights. Without them
-            // this call throws and nothing is stored.
-            Microsoft.Win32.RegistryKey SoftwareKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+            // the open throws, and the click returns with nothing stored.
+            Microsoft.Win32.RegistryKey SoftwareKey = null;
+            try
+            {
+                SoftwareKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+            }
+            catch (System.Security.SecurityException)
+            {
+                return;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
             // Missing vendor and product keys are created, so the first click on a new machine
             // still writes the value.
             Microsoft.Win32.RegistryKey TaldarelKey = SoftwareKey.OpenSubKey("Taldarel Motion", true);
