@@ -399,8 +399,8 @@ namespace NorsaLin
 			int start = 0;
 			string state = null;
 			
-			// start and stop only advance on success. A failed block is requested again on the
-			// next pass, after another ping, and only a failed ping leaves the loop.
+			// start and stop only advance on success. A failed ping or a failed block request
+			// leaves the loop.
 			for(int stop = step; stop <= dMaxParameters; )
 			{
 				retval = commclc.pingDrive4000(ref state);
@@ -423,6 +423,11 @@ namespace NorsaLin
 						this.progressBar2.Value = this.progressBar2.Value + 25;
 					else
 						this.progressBar2.Value = this.progressBar2.Maximum;
+				}
+				else
+				{
+					MessageBox.Show("Error SetOnOff4000!!! "+retval+" "+start+" "+stop);
+					return retval;
 				}
 			}
 
