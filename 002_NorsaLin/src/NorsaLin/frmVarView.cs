@@ -796,8 +796,9 @@ namespace NorsaLin
 			{
 				try
 				{
-					// Opening the file can throw IOException, caught by the outer handler. Write
-					// errors are caught inside so the writer is still closed.
+					// Opening the file can throw IOException or UnauthorizedAccessException, caught
+					// by the outer handler. Write errors are caught inside so the writer is still
+					// closed.
 					StreamWriter tw = new StreamWriter(saveFileDlgVarView.FileName, false);
 					try
 					{
@@ -828,6 +829,10 @@ namespace NorsaLin
 					tw.Close();
 				}
 				catch (IOException exp)
+				{
+					MessageBox.Show(exp.ToString());
+				}
+				catch (UnauthorizedAccessException exp)
 				{
 					MessageBox.Show(exp.ToString());
 				}
