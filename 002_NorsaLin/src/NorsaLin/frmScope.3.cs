@@ -501,6 +501,10 @@ namespace NorsaLin
                 {
                     MessageBox.Show(ex.ToString());
                 }                
+                catch (UnauthorizedAccessException ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                }
             }
         }
 
