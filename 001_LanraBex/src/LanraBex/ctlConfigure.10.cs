@@ -504,9 +504,8 @@ namespace LanraBex
 
         private void txtAccel1_KeyUp(object sender, KeyEventArgs e)
         {
-            // The key code comes from FAULTTHRESH_SCREEN; when it matches, focus moves to the
-            // motion list tab, which raises validation of this field.
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            // Enter moves focus to the motion list tab, which raises validation of this field.
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpMotionList.Focus();
             }
@@ -563,7 +562,7 @@ namespace LanraBex
 
         private void txtVelocity1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpMotionList.Focus();
             }
@@ -612,7 +611,7 @@ namespace LanraBex
 
         private void txtDecel1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpMotionList.Focus();
             }
@@ -660,7 +659,7 @@ namespace LanraBex
 
         private void txtDistance1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpMotionList.Focus();
             }
@@ -718,7 +717,7 @@ namespace LanraBex
 
         private void txtDwell1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpMotionList.Focus();
             }

@@ -10,8 +10,8 @@ namespace LanraBex
 	{
 		/// <summary>
 		/// Fills the task editor from row tempid of listViewMoTask. Row 0 is the home move and is
-		/// never edited here. Rows with TUNING_SCREEN or fewer subitems are skipped, because the
-		/// columns read below run up to index TUNING_SCREEN.
+		/// never edited here. Rows with 11 or fewer subitems are skipped, because the columns
+		/// read below run up to index 11.
 		/// </summary>
 		private void Populate_Profile_Editor(int tempid)
 		{
@@ -39,12 +39,11 @@ namespace LanraBex
 			}
 
 			vLen = listViewMoTask.Items[tempid].SubItems.Count;
-			// Guards the subitem reads below. A shorter row would throw on the GEARING_SCREEN or
-			// TUNING_SCREEN column.
-			if (vLen <= TUNING_SCREEN)
+			// Guards the subitem reads below. A shorter row would throw on column 10 or 11.
+			if (vLen <= 11)
 				return;
 
-			taskSelection = listViewMoTask.Items[tempid].SubItems[(int)0x2].Text; // Selection
+			taskSelection = listViewMoTask.Items[tempid].SubItems[2].Text; // Selection
 
 			// An empty selection column marks an unconfigured task. The editor is given fixed
 			// defaults instead of parsing the row.
@@ -69,23 +68,23 @@ namespace LanraBex
 				return;
 			}
 
-			taskStartType = listViewMoTask.Items[tempid].SubItems[(int)0x1].Text; // Start Type
+			taskStartType = listViewMoTask.Items[tempid].SubItems[1].Text; // Start Type
 
-			move_type = listViewMoTask.Items[tempid].SubItems[(int)0x3].Text; // Move Type
+			move_type = listViewMoTask.Items[tempid].SubItems[3].Text; // Move Type
 
-			txtAccel1.Text = listViewMoTask.Items[tempid].SubItems[(int)0x4].Text;
-			txtVelocity1.Text = listViewMoTask.Items[tempid].SubItems[(int)0x5].Text;
-			txtDecel1.Text = listViewMoTask.Items[tempid].SubItems[(int)0x6].Text;
-			txtTime1.Text = listViewMoTask.Items[tempid].SubItems[(int)0x7].Text;
-			txtDistance1.Text = listViewMoTask.Items[tempid].SubItems[(int)0x8].Text;
-			txtDwell1.Text = listViewMoTask.Items[tempid].SubItems[(int)0x9].Text;
-			move_endcond = listViewMoTask.Items[tempid].SubItems[GEARING_SCREEN].Text;
-			nexttaskid = listViewMoTask.Items[tempid].SubItems[TUNING_SCREEN].Text;
+			txtAccel1.Text = listViewMoTask.Items[tempid].SubItems[4].Text;
+			txtVelocity1.Text = listViewMoTask.Items[tempid].SubItems[5].Text;
+			txtDecel1.Text = listViewMoTask.Items[tempid].SubItems[6].Text;
+			txtTime1.Text = listViewMoTask.Items[tempid].SubItems[7].Text;
+			txtDistance1.Text = listViewMoTask.Items[tempid].SubItems[8].Text;
+			txtDwell1.Text = listViewMoTask.Items[tempid].SubItems[9].Text;
+			move_endcond = listViewMoTask.Items[tempid].SubItems[10].Text;
+			nexttaskid = listViewMoTask.Items[tempid].SubItems[11].Text;
 
 			// An empty next-task cell leaves tuningValue at 0, which selects the first entry of
 			// cmbNextTaskID. int.Parse throws on any other non-numeric text.
 			if (nexttaskid != "")
-				tuningValue = int.Parse(listViewMoTask.Items[tempid].SubItems[TUNING_SCREEN].Text);
+				tuningValue = int.Parse(listViewMoTask.Items[tempid].SubItems[11].Text);
 
 			cmbTaskID.SelectedIndex = tempid - 0x1;
 			cmbNextTaskID.SelectedIndex = tuningValue;

@@ -55,9 +55,9 @@ namespace LanraBex
 
         private void txtPosErr_KeyUp(object sender, KeyEventArgs e)
         {
-            // When the key code equals FAULTTHRESH_SCREEN, focus moves off the box to its page or
-            // panel. Moving focus raises Leave, and Leave writes the value.
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            // Enter moves focus off the box to its page or panel. Moving focus raises Leave, and
+            // Leave writes the value.
+            if (e.KeyCode == Keys.Enter)
             {
                 pnlDrive.Focus();
             }
@@ -110,7 +110,7 @@ namespace LanraBex
 
         private void txtCmdPulse_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpGearing.Focus();
             }
@@ -156,7 +156,7 @@ namespace LanraBex
 
         private void txtSysUnitPulses_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpGearing.Focus();
             }
@@ -216,7 +216,7 @@ namespace LanraBex
 
         private void txtIR_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -288,7 +288,7 @@ namespace LanraBex
 
         private void txtKvp_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -543,7 +543,7 @@ namespace LanraBex
 
         private void txtKvi_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -603,7 +603,7 @@ namespace LanraBex
 
         private void txtKpp_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -666,7 +666,7 @@ namespace LanraBex
 
         private void txtKvff_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -738,7 +738,7 @@ namespace LanraBex
 
         private void txtBqNf0_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -807,7 +807,7 @@ namespace LanraBex
 
         private void txtBqDf0_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -861,7 +861,7 @@ namespace LanraBex
 
         private void txtBqNz_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -915,7 +915,7 @@ namespace LanraBex
 
         private void txtBqDz_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpTuning.Focus();
             }
@@ -969,7 +969,7 @@ namespace LanraBex
 
         private void txtDecStop_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpFaultSetup.Focus();
             }
@@ -1015,7 +1015,7 @@ namespace LanraBex
 
         private void txtActFaultVel0_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpFaultSetup.Focus();
             }
@@ -1072,7 +1072,7 @@ namespace LanraBex
 
         private void txtDecDis_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpFaultSetup.Focus();
             }
@@ -1121,7 +1121,7 @@ namespace LanraBex
 
         private void txtStopModeVel0_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN)
+            if (e.KeyCode == Keys.Enter)
             {
                 tbpFaultSetup.Focus();
             }

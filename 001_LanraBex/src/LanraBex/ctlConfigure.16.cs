@@ -431,9 +431,7 @@ namespace LanraBex
         #region Local Subroutines
         private void txtAinOffset_Leave (System.Object sender, System.EventArgs e)
         {
-            // This write takes the TUNING_SCREEN constant instead of a numeric literal like the
-            // other fields.
-            WriteTabTxtbox(txtAinOffset,TUNING_SCREEN);
+            WriteTabTxtbox(txtAinOffset,11);
         }
 
         private void txtAinOffset_Enter(System.Object sender, System.EventArgs e)

@@ -11,7 +11,7 @@ namespace LanraBex
 		#region event Handlers
 		private void txtACCR_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode == (System.Windows.Forms.Keys)FAULTTHRESH_SCREEN)
+			if(e.KeyCode == System.Windows.Forms.Keys.Enter)
 			{
 				tbpHoming.Focus();
 			}
@@ -54,7 +54,7 @@ namespace LanraBex
 
 		private void txtDECR_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode == (System.Windows.Forms.Keys)FAULTTHRESH_SCREEN)
+			if(e.KeyCode == System.Windows.Forms.Keys.Enter)
 			{
 				tbpHoming.Focus();
 			}
@@ -97,7 +97,7 @@ namespace LanraBex
 
 		private void txtROFFS_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode == (System.Windows.Forms.Keys)FAULTTHRESH_SCREEN)
+			if(e.KeyCode == System.Windows.Forms.Keys.Enter)
 			{
 				tbpHoming.Focus();
 			}

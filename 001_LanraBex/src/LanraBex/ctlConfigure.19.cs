@@ -128,9 +128,7 @@ namespace LanraBex
 					cmbInput5.SelectedIndex = 10; //Clear Following Error
 					break;
 				case E_STOP_INPUT:
-					// The index used here is the value of TUNING_SCREEN, so changing that constant
-					// also moves which item is selected for this code.
-					cmbInput5.SelectedIndex = TUNING_SCREEN; //Stop
+					cmbInput5.SelectedIndex = 11; //Stop
 					break;
 				case HW_ENABLE2_INPUT:
 					cmbInput5.SelectedIndex = 12; //Additional Hardware Enable
@@ -293,12 +291,10 @@ namespace LanraBex
 					cmbInput6.SelectedIndex = 9; //Stop
 					break;
 				case HW_ENABLE2_INPUT:
-					// The index is the value of GEARING_SCREEN, and the Jog Move case below uses
-					// the value of TUNING_SCREEN, so those constants also fix these selections.
-					cmbInput6.SelectedIndex = GEARING_SCREEN; //Additional Hardware Enable
+					cmbInput6.SelectedIndex = 10; //Additional Hardware Enable
 					break;
 				case JOG_MOVE_INPUT:
-					cmbInput6.SelectedIndex = TUNING_SCREEN; //Jog Move
+					cmbInput6.SelectedIndex = 11; //Jog Move
 					break;
 				default:
 					cmbInput6.SelectedIndex = -1;
@@ -446,10 +442,10 @@ namespace LanraBex
 					cmbInput7.SelectedIndex = 9; //Stop
 					break;
 				case HW_ENABLE2_INPUT:
-					cmbInput7.SelectedIndex = GEARING_SCREEN; //Additional Hardware Enable
+					cmbInput7.SelectedIndex = 10; //Additional Hardware Enable
 					break;
 				case JOG_MOVE_INPUT:
-					cmbInput7.SelectedIndex = TUNING_SCREEN; //Jog Move
+					cmbInput7.SelectedIndex = 11; //Jog Move
 					break;
 				default:
 					cmbInput7.SelectedIndex = -1;
@@ -595,10 +591,10 @@ namespace LanraBex
 					cmbInput8.SelectedIndex = 9; //Stop
 					break;
 				case HW_ENABLE2_INPUT:
-					cmbInput8.SelectedIndex = GEARING_SCREEN; //Additional Hardware Enable
+					cmbInput8.SelectedIndex = 10; //Additional Hardware Enable
 					break;
 				case JOG_MOVE_INPUT:
-					cmbInput8.SelectedIndex = TUNING_SCREEN; //Jog Move
+					cmbInput8.SelectedIndex = 11; //Jog Move
 					break;
 				default:
 					cmbInput8.SelectedIndex = -1;

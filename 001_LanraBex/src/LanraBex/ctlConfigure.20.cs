@@ -46,10 +46,10 @@ namespace LanraBex
 					cmbInput9.SelectedIndex = 9;
 					break;
 				case HW_ENABLE2_INPUT:
-					cmbInput9.SelectedIndex = GEARING_SCREEN;
+					cmbInput9.SelectedIndex = 10;
 					break;
 				case JOG_MOVE_INPUT:
-					cmbInput9.SelectedIndex = TUNING_SCREEN;
+					cmbInput9.SelectedIndex = 11;
 					break;
 				default:					
 					cmbInput9.SelectedIndex = -1;
@@ -191,10 +191,10 @@ namespace LanraBex
 					cmbInput10.SelectedIndex = 9;
 					break;
 				case HW_ENABLE2_INPUT:
-					cmbInput10.SelectedIndex = GEARING_SCREEN;
+					cmbInput10.SelectedIndex = 10;
 					break;
 				case JOG_MOVE_INPUT:
-					cmbInput10.SelectedIndex = TUNING_SCREEN;
+					cmbInput10.SelectedIndex = 11;
 					break;
 				default:					
 					cmbInput10.SelectedIndex = -1;
@@ -254,7 +254,7 @@ namespace LanraBex
 					pnlInPosition.Visible = false;
 					break;
 				case "Excess Position Error":
-					Output3 = GEARING_SCREEN;
+					Output3 = 10;
 					pnlO3TRIG.Visible = false;
 					pnlInPosition.Visible = false;
 					break;
@@ -278,7 +278,7 @@ namespace LanraBex
 					pnlInPosition.Visible = false;
 					break;
 				case "DC Bus > Threshold":	
-					Output3 = MOTIONTASKS_SCREEN;
+					Output3 = 19;
 					lblO3TRIG.Text = "Threshold";
 					lblO3TRIGUnits.Text = "Volts";
 					pnlO3TRIG.Visible = true;
@@ -384,16 +384,16 @@ namespace LanraBex
 				case JOG_MOVE_INPUT: cmbOutput3.SelectedIndex = 7; break;
 				case MOTIONTASKS_SCREEN: cmbOutput3.SelectedIndex = 8; break;
 				case 24: cmbOutput3.SelectedIndex = 9; break;
-				case 36: cmbOutput3.SelectedIndex = GEARING_SCREEN; break;
-				case 37: cmbOutput3.SelectedIndex = TUNING_SCREEN; break;
+				case 36: cmbOutput3.SelectedIndex = 10; break;
+				case 37: cmbOutput3.SelectedIndex = 11; break;
 				case 38: cmbOutput3.SelectedIndex = 12; break;
-				case 39: cmbOutput3.SelectedIndex = FAULTTHRESH_SCREEN; break;
+				case 39: cmbOutput3.SelectedIndex = 13; break;
 				case 40: cmbOutput3.SelectedIndex = 14; break;
-				case 41: cmbOutput3.SelectedIndex = DIGITALINPUTS_SCREEN; break;
+				case 41: cmbOutput3.SelectedIndex = 15; break;
 				case 48: cmbOutput3.SelectedIndex = 16; break;				
 				case 49: cmbOutput3.SelectedIndex = 17; break;
-				case 50: cmbOutput3.SelectedIndex = HOMING_SCREEN; break;
-				case 51: cmbOutput3.SelectedIndex = MOTIONTASKS_SCREEN; break;				
+				case 50: cmbOutput3.SelectedIndex = 18; break;
+				case 51: cmbOutput3.SelectedIndex = 19; break;				
 			}
 		}
         

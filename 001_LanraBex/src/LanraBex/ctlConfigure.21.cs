@@ -471,7 +471,7 @@ namespace LanraBex
 				DisplayAinIGain((int) GetValue);
 			}
 			//Display AINOFFSET
-			status = commclc.GetValueTable(Node,TUNING_SCREEN,ref GetValue); //dANALOGOFF
+			status = commclc.GetValueTable(Node,11,ref GetValue); //dANALOGOFF
 			if(status == 1)
 			{
 				DisplayAinOffset((int) GetValue);

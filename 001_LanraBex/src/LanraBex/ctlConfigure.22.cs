@@ -468,9 +468,8 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 
 	private void cmbTaskID_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 	{
-		// The value 13 is the Keys.Enter code, so pressing Enter moves focus to the motion list
-		// page.
-		if (e.KeyCode == (Keys)FAULTTHRESH_SCREEN) //easy to jump other controls
+		// Pressing Enter moves focus to the motion list page.
+		if (e.KeyCode == Keys.Enter) //easy to jump other controls
 		{
 			tbpMotionList.Focus();
 		}

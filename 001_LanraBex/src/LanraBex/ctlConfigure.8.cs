@@ -987,9 +987,7 @@ namespace LanraBex
                         }
                         else
                         {
-                            // The walk reaches cases 10 and 11 through the values of
-                            // GEARING_SCREEN and TUNING_SCREEN.
-                            State = GEARING_SCREEN;
+                            State = 10;
                         }
                         break;
                     case 10:
@@ -999,7 +997,7 @@ namespace LanraBex
                         }
                         else
                         {
-                            State = TUNING_SCREEN;
+                            State = 11;
                         }
                         break;
                     // Reaching this state means no checked field differed from its marker.

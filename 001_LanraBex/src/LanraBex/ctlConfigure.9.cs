@@ -108,9 +108,8 @@ namespace LanraBex
 				pnlRotary.Visible = true;
 				pnlLinear.Visible = false;
 				MDB_Type = 0;
-				// Columns 2 to 9 are read by position, and so are the two columns indexed by
-				// GEARING_SCREEN and TUNING_SCREEN. The column order of the table must match these
-				// indices.
+				// Columns 2 to 11 are read by position. The column order of the table must match
+				// these indices.
 				MDB_Ke = International.get_dnum(pcrecordset.Collect[2].ToString(), locale);
 				MDB_Kt = International.get_dnum(pcrecordset.Collect[3].ToString(), locale);
 				MDB_Inertia = International.get_dnum(pcrecordset.Collect[4].ToString(), locale);
@@ -119,8 +118,8 @@ namespace LanraBex
 				MDB_PoleCount = International.get_dnum(pcrecordset.Collect[7].ToString(), locale);
 				MDB_Ics = International.get_dnum(pcrecordset.Collect[8].ToString(), locale);
 				MDB_Ipeak = International.get_dnum(pcrecordset.Collect[9].ToString(), locale);
-				MDB_ThermalTime = International.get_dnum(pcrecordset.Collect[GEARING_SCREEN].ToString(), locale);
-				MDB_MaxBV = International.get_dnum(pcrecordset.Collect[TUNING_SCREEN].ToString(), locale);
+				MDB_ThermalTime = International.get_dnum(pcrecordset.Collect[10].ToString(), locale);
+				MDB_MaxBV = International.get_dnum(pcrecordset.Collect[11].ToString(), locale);
 			}
 			else if(!ysrecordset.BOF)
 			{
@@ -150,8 +149,8 @@ namespace LanraBex
 						MDB_PoleCount = International.get_dnum(ysrecordset.Collect[7].ToString(), locale);
 						MDB_Ics = International.get_dnum(ysrecordset.Collect[8].ToString(), locale);
 						MDB_Ipeak = International.get_dnum(ysrecordset.Collect[9].ToString(), locale);
-						MDB_ThermalTime = International.get_dnum(ysrecordset.Collect[GEARING_SCREEN].ToString(), locale);
-						MDB_MaxBV = International.get_dnum(ysrecordset.Collect[TUNING_SCREEN].ToString(), locale);
+						MDB_ThermalTime = International.get_dnum(ysrecordset.Collect[10].ToString(), locale);
+						MDB_MaxBV = International.get_dnum(ysrecordset.Collect[11].ToString(), locale);
 					}
 				}
 				else

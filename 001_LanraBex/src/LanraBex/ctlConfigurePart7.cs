@@ -56,7 +56,7 @@ namespace LanraBex
             this.grpEnableWizard.Location = new System.Drawing.Point(48, 64);
             this.grpEnableWizard.Name = "grpEnableWizard";
             this.grpEnableWizard.Size = new System.Drawing.Size(456, 88);
-            this.grpEnableWizard.TabIndex = FAULTTHRESH_SCREEN;
+            this.grpEnableWizard.TabIndex = 13;
             this.grpEnableWizard.TabStop = false;
             this.grpEnableWizard.Text = "ENABLE WIZARD";
             this.groupBox18.Controls.Add(this.lblEnabledState);
@@ -82,7 +82,7 @@ namespace LanraBex
             this.label139.Location = new System.Drawing.Point(136, 400);
             this.label139.Name = "label139";
             this.label139.Size = new System.Drawing.Size(359, 16);
-            this.label139.TabIndex = TUNING_SCREEN;
+            this.label139.TabIndex = 11;
             this.label139.Text = "disengage it prior to executing any of the three Wizards shown above!!!";
             this.grpMoveWizard.Controls.Add(this.label151);
             this.grpMoveWizard.Controls.Add(this.txtQWPFB);
@@ -94,7 +94,7 @@ namespace LanraBex
             this.grpMoveWizard.Location = new System.Drawing.Point(48, 280);
             this.grpMoveWizard.Name = "grpMoveWizard";
             this.grpMoveWizard.Size = new System.Drawing.Size(456, 88);
-            this.grpMoveWizard.TabIndex = GEARING_SCREEN;
+            this.grpMoveWizard.TabIndex = 10;
             this.grpMoveWizard.TabStop = false;
             this.grpMoveWizard.Text = "RELATIVE MOVE WIZARD";
             this.label151.AutoSize = true;

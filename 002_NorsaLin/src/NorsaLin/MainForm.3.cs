@@ -98,9 +98,9 @@ namespace NorsaLin
                 pnlStatusTest.Visible = true;
             }
 
-            // GEARING_SCREEN and the 100-pixel height margin reserve room for the tree view,
-            // borders and status bar. The same sizes are recomputed on resize.
-            pnlMain.Width = this.Width - tvwDrives.Width - GEARING_SCREEN;
+            // The 10-pixel width margin and the 100-pixel height margin reserve room for the tree
+            // view, borders and status bar. The same sizes are recomputed on resize.
+            pnlMain.Width = this.Width - tvwDrives.Width - 10;
             pnlMain.Height = this.Height - 100;
 
             pnlStatus.Top = 0;
@@ -108,7 +108,7 @@ namespace NorsaLin
             pnlStatus.Width = pnlMain.Width - 4;
             pnlStatus.Height = pnlMain.Height - 4;
 
-            statusBar1.Width = this.Width - GEARING_SCREEN;
+            statusBar1.Width = this.Width - 10;
             // Four panels are added. The first three stretch, and the last one fits its text.
             statusBar1.Panels.Add("");
             statusBar1.Panels.Add("");
@@ -130,7 +130,7 @@ namespace NorsaLin
 
         private void MainForm_Resize(object sender, EventArgs e)
         {
-            pnlMain.Width = this.Width - tvwDrives.Width - GEARING_SCREEN;
+            pnlMain.Width = this.Width - tvwDrives.Width - 10;
             pnlMain.Height = this.Height - 100;
             pnlStatus.Width = pnlMain.Width - 4;
             pnlStatus.Height = pnlMain.Height - 4;

@@ -27,7 +27,7 @@ private void UpdateStatusInfo()
 	int output1, output2, outputs;
 	// The array starts all zero. If the status read fails, the fault section below sees zero words
 	// and shows the "Drive OK" state.
-	uint[]	dint = new uint[ANALOGIO_SCREEN];
+	uint[]	dint = new uint[14];
 
 	// A return of 1 means the read worked. Any other value is an error code, shown in the else
 	// branch together with the text the call put in errorString.
@@ -53,10 +53,9 @@ private void UpdateStatusInfo()
 			ConvertTo(dint[4], 6, out ftemp, out itemp, out stemp, out ustemp, out bytetemp, out byteu);
 			txtICmd.Text = Convert.ToString(ftemp);
 
-			// DIGITALINPUTS2_SCREEN is used here as the radix. Convert.ToString accepts only 2, 8,
-			// 10 or 16 and throws ArgumentException for any other value.
-			txtSTATUS.Text = Convert.ToString(dint[5], DIGITALINPUTS2_SCREEN);
-			txtSTAT.Text = Convert.ToString(dint[6], DIGITALINPUTS2_SCREEN);
+			// The two status words are shown in hex.
+			txtSTATUS.Text = Convert.ToString(dint[5], 16);
+			txtSTAT.Text = Convert.ToString(dint[6], 16);
 
 			// Get Model Version Text
 			string tempModelText = "";
@@ -198,7 +197,7 @@ private void UpdateStatusInfo()
 
 			//Upadate DIO from read
 			// Update The Input Text Status
-			txtInputs.Text = "0x" + Convert.ToString(dint[9] + ((~dint[5]) & 0x0001), DIGITALINPUTS2_SCREEN);
+			txtInputs.Text = "0x" + Convert.ToString(dint[9] + ((~dint[5]) & 0x0001), 16);
 			if (((~dint[5]) & 0x1) == 0x1)
 			{
 				picInput1R.Visible = false;
@@ -353,7 +352,7 @@ private void UpdateStatusInfo()
 				}
 			}
 
-			dtemp = dint[GEARING_SCREEN] & 0x0001;	// Output 3
+			dtemp = dint[10] & 0x0001;	// Output 3
 			// The read replaces the value just put in dtemp. The lamp is only set when the read
 			// works.
 			err = commclc.GetValue4000(0x0225, ref dtemp);
@@ -373,7 +372,7 @@ private void UpdateStatusInfo()
 			}
 			// update text output
 			outputs = ((int)dtemp)*4 + (output2 *2) + output1;
-			txtOutputs.Text = "0x" +  Convert.ToString(outputs, DIGITALINPUTS2_SCREEN);
+			txtOutputs.Text = "0x" +  Convert.ToString(outputs, 16);
 
 			//..... end Update outputs
 
@@ -469,9 +468,9 @@ private void UpdateStatusInfo()
 	UInt32 panic = dint[7];
 	// The fault words are read even after a failed read. In that case they are all zero.
 	UInt32 faults = dint[8];
-	UInt32 framework = dint[TUNING_SCREEN];
-	UInt32 optioncard = dint[FAULTSETUP_SCREEN];
-	UInt32 warnings = dint[FAULTTHRESH_SCREEN];
+	UInt32 framework = dint[11];
+	UInt32 optioncard = dint[12];
+	UInt32 warnings = dint[13];
 	int mask = 1;
 	long lsb;
 

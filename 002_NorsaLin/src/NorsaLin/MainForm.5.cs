@@ -55,7 +55,7 @@ private void Check_ColdStart_Condition(uint STAT)
 
 		/// <summary>
 		/// Adds one fault line to fltmsg in the form prefix + faultcode + ": " + msg + CRLF. Every
-		/// call also grows the group box and text box by FAULTSETUP_SCREEN, so n faults grow them n
+		/// call also grows the group box and text box by 12 pixels, so n faults grow them n
 		/// times.
 		/// </summary>
 		private string CreateFaultString(string fltmsg, string msg, string prefix, string faultcode)
@@ -65,8 +65,8 @@ private void Check_ColdStart_Condition(uint STAT)
 
 			fltmsg = fltmsg + prefix + faultcode + deliminator + msg + crlf;
 
-			grpSystemStatus.Height += FAULTSETUP_SCREEN;
-			txtErrCode.Height += FAULTSETUP_SCREEN;
+			grpSystemStatus.Height += 12;
+			txtErrCode.Height += 12;
 
 			return(fltmsg);
 		}
@@ -219,10 +219,10 @@ private void Check_ColdStart_Condition(uint STAT)
 			for (int i=0;i<offnode;i++)
 			{
 				fname = tvwDrives.Nodes[1].Nodes[i].FullPath;
-				// The node number is taken as one digit at position FAULTSETUP_SCREEN of the full
+				// The node number is taken as one digit at position 12 of the full
 				// path. This relies on node names staying Node1 to Node6, since a two-digit number
 				// would be misread.
-				index = int.Parse(fname.Substring(FAULTSETUP_SCREEN, 1));
+				index = int.Parse(fname.Substring(12, 1));
 				if (index == CurrentObject+1)
 				{
 					// The slot is freed before the tree node is removed, so AddOfflineFile can
@@ -329,8 +329,8 @@ private void Check_ColdStart_Condition(uint STAT)
                 {
                     case 0:
 						// Short paths are root nodes and are never blocked. Only paths longer than
-						// FAULTSETUP_SCREEN, which are a drive's pages, are checked.
-						if (e.Node.FullPath.Length > FAULTSETUP_SCREEN)
+						// 12 characters, which are a drive's pages, are checked.
+						if (e.Node.FullPath.Length > 12)
 						{
 							if (e.Node.FullPath.Substring(0,6) == "Online")
 								state = 1;
@@ -353,7 +353,7 @@ private void Check_ColdStart_Condition(uint STAT)
                         // The offline node number comes from the same path digit that
                         // CloseOfflineFile reads. node is 0-based after the decrement, so node + 1
                         // is passed back to GetValueTable.
-                        node = int.Parse(e.Node.FullPath.Substring(FAULTSETUP_SCREEN,1));
+                        node = int.Parse(e.Node.FullPath.Substring(12,1));
                         node--;
                         if (node < 6)
                         {
@@ -450,7 +450,7 @@ private void Check_ColdStart_Condition(uint STAT)
                     // With a motor chosen, value 1004 holds the drive the user set. 0 means no
                     // drive is chosen yet.
                     case 7:
-                        node = int.Parse(e.Node.FullPath.Substring(FAULTSETUP_SCREEN,1));
+                        node = int.Parse(e.Node.FullPath.Substring(12,1));
                         node--;
 						commclc.GetValueTable(node + 1,1004,ref online);
 						
@@ -580,11 +580,11 @@ private void Check_ColdStart_Condition(uint STAT)
                     break;
 
                 case ("Motor and Mechanical Setup"):
-                    screen = 4;
+                    screen = MOTOR_SCREEN;
                     break;
 
                 case ("Drive Setup"):
-                    screen = 9;
+                    screen = DRIVESETUP_SCREEN;
                     break;
 
                 case ("I/O Setup"):
@@ -596,7 +596,7 @@ private void Check_ColdStart_Condition(uint STAT)
                     break;
 
                 case ("Configuration Summary"):
-                    screen = 2;
+                    screen = SUMMARY_SCREEN;
                     break;
 
                 default:
@@ -604,9 +604,9 @@ private void Check_ColdStart_Condition(uint STAT)
                     break;
             }
 			                
-             // Paths longer than FAULTSETUP_SCREEN belong to a drive and turn commands on. Shorter
+             // Paths longer than 12 characters belong to a drive and turn commands on. Shorter
              // paths are root nodes and go to the else branch, which turns them off.
-             if (fullpath.Length > FAULTSETUP_SCREEN)
+             if (fullpath.Length > 12)
              {
                 mnuClose.Enabled = true;
                 tbbtnClose.Enabled = true;
@@ -637,7 +637,7 @@ private void Check_ColdStart_Condition(uint STAT)
 	            mnuClose.Enabled = false;
                 tbbtnClose.Enabled = false;
 			}
-			else if (fullpath.Substring(0, FAULTTHRESH_SCREEN) == "Offline\\Node1")
+			else if (fullpath.Substring(0, 13) == "Offline\\Node1")
 			{
 				CurrentObject = 0;
 
@@ -647,7 +647,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				}
 				statusBar1.Panels[1].Text = "";
 				statusBar1.Panels[2].Text = "";
-				statusBar1.Panels[3].Text = fullpath.Substring(0, FAULTTHRESH_SCREEN);
+				statusBar1.Panels[3].Text = fullpath.Substring(0, 13);
 
 				mnuEditVarOnline.Enabled = false;
 				mnuVariableViewer.Enabled = false;
@@ -674,7 +674,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				tb5btnStop.Enabled = false;
 				txtJOG.Enabled = false;
 			}
-			else if (fullpath.Substring(0, FAULTTHRESH_SCREEN) == "Offline\\Node2")
+			else if (fullpath.Substring(0, 13) == "Offline\\Node2")
 			{
 				CurrentObject = 1;
 
@@ -684,7 +684,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				}
 				statusBar1.Panels[1].Text = "";
 				statusBar1.Panels[2].Text = "";
-				statusBar1.Panels[3].Text = fullpath.Substring(0, FAULTTHRESH_SCREEN);
+				statusBar1.Panels[3].Text = fullpath.Substring(0, 13);
 
 				mnuEditVarOnline.Enabled = false;
 				mnuVariableViewer.Enabled = false;
@@ -711,7 +711,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				tb5btnStop.Enabled = false;
 				txtJOG.Enabled = false;
 			}
-			else if (fullpath.Substring(0, FAULTTHRESH_SCREEN) == "Offline\\Node3")
+			else if (fullpath.Substring(0, 13) == "Offline\\Node3")
 			{
 				CurrentObject = 2;
 
@@ -721,7 +721,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				}
 				statusBar1.Panels[1].Text = "";
 				statusBar1.Panels[2].Text = "";
-				statusBar1.Panels[3].Text = fullpath.Substring(0, FAULTTHRESH_SCREEN);
+				statusBar1.Panels[3].Text = fullpath.Substring(0, 13);
 
 				mnuEditVarOnline.Enabled = false;
 				mnuVariableViewer.Enabled = false;
@@ -748,7 +748,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				tb5btnStop.Enabled = false;
 				txtJOG.Enabled = false;
 			}
-			else if (fullpath.Substring(0, FAULTTHRESH_SCREEN) == "Offline\\Node4")
+			else if (fullpath.Substring(0, 13) == "Offline\\Node4")
 			{
 				CurrentObject = 3;
 
@@ -758,7 +758,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				}
 				statusBar1.Panels[1].Text = "";
 				statusBar1.Panels[2].Text = "";
-				statusBar1.Panels[3].Text = fullpath.Substring(0, FAULTTHRESH_SCREEN);
+				statusBar1.Panels[3].Text = fullpath.Substring(0, 13);
 
 				mnuEditVarOnline.Enabled = false;
 				mnuVariableViewer.Enabled = false;
@@ -785,7 +785,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				tb5btnStop.Enabled = false;
 				txtJOG.Enabled = false;
 			}
-			else if (fullpath.Substring(0, FAULTTHRESH_SCREEN) == "Offline\\Node5")
+			else if (fullpath.Substring(0, 13) == "Offline\\Node5")
 			{
 				CurrentObject = 4;
 
@@ -795,7 +795,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				}
 				statusBar1.Panels[1].Text = "";
 				statusBar1.Panels[2].Text = "";
-				statusBar1.Panels[3].Text = fullpath.Substring(0, FAULTTHRESH_SCREEN);
+				statusBar1.Panels[3].Text = fullpath.Substring(0, 13);
 
 				mnuEditVarOnline.Enabled = false;
 				mnuVariableViewer.Enabled = false;
@@ -822,7 +822,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				tb5btnStop.Enabled = false;
 				txtJOG.Enabled = false;
 			}
-			else if (fullpath.Substring(0, FAULTTHRESH_SCREEN) == "Offline\\Node6")
+			else if (fullpath.Substring(0, 13) == "Offline\\Node6")
 			{
 				CurrentObject = 5;
 
@@ -832,7 +832,7 @@ private void Check_ColdStart_Condition(uint STAT)
 				}
 				statusBar1.Panels[1].Text = "";
 				statusBar1.Panels[2].Text = "";
-				statusBar1.Panels[3].Text = fullpath.Substring(0, FAULTTHRESH_SCREEN);
+				statusBar1.Panels[3].Text = fullpath.Substring(0, 13);
 
 				mnuEditVarOnline.Enabled = false;
 				mnuVariableViewer.Enabled = false;
@@ -885,7 +885,7 @@ private void Check_ColdStart_Condition(uint STAT)
                     mnuSaveAs.Enabled = false;
                 }
             }
-            else if (fullpath.Length > FAULTTHRESH_SCREEN)
+            else if (fullpath.Length > 13)
             {
                 if (((int)flag == 1) && (j != 0))
                 {
@@ -903,7 +903,7 @@ private void Check_ColdStart_Condition(uint STAT)
              {
 			// Selecting the Online root while connected resets the status bar and marks no current
 			// drive.
-			if ( (fullpath.Length == 6) || (fullpath.Length == TUNING_SCREEN) )
+			if ( (fullpath.Length == 6) || (fullpath.Length == 11) )
 			{
 				if ( (Connected == true) && ( onnode == true) )
 				{
