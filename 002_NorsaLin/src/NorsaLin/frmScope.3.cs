@@ -765,14 +765,8 @@ namespace NorsaLin
             m_subKey.SetValue("Chan4_Offset", offsetCh4);
 
 
-            string teltalio_service;
-            string teltalio_id;
-
-            teltalio_service = this.cmbMotionServiceType.Text;
-            teltalio_id = this.cmbTaskID.Text;
-
-            m_subKey.SetValue("Scope_Motion_Service", teltalio_service);
-            m_subKey.SetValue("Scope_TaskID", teltalio_id);
+            m_subKey.SetValue("Scope_Motion_Service", this.cmbMotionServiceType.Text);
+            m_subKey.SetValue("Scope_TaskID", this.cmbTaskID.Text);
 
 
             m_subKey.SetValue("Reversing_Time", reversingTime);
@@ -931,12 +925,8 @@ namespace NorsaLin
                         offsetCh4 = (int)m_subKey.GetValue("Chan4_Offset");
                         this.txtCh4Offset.Text = offsetCh4.ToString();
 
-                        string teltalio_service;
-                        string teltalio_id;
-                        teltalio_service = (string)m_subKey.GetValue("Scope_Motion_Service");
-                        this.cmbMotionServiceType.Text = teltalio_service;
-                        teltalio_id = (string)m_subKey.GetValue("Scope_TaskID");
-                        this.cmbTaskID.Text = teltalio_id;
+                        this.cmbMotionServiceType.Text = (string)m_subKey.GetValue("Scope_Motion_Service");
+                        this.cmbTaskID.Text = (string)m_subKey.GetValue("Scope_TaskID");
 
                         int reversingTime;
                         reversingTime = (int)m_subKey.GetValue("Reversing_Time");

@@ -48,14 +48,14 @@ namespace NorsaLin
         }
         private void txtKvp_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             // The box text is written to the drive before it is reformatted, so what gets written
             // is the raw typed text.
             CfgOnlineScope.WriteTabTxtbox(this.txtKvp, 1009);
 
             // The written text is reparsed with the app's culture and rounded to four places, so
             // the box ends up in a consistent form; for example 1.234567 becomes 1.2346.
-            double temp = International.get_dnum(this.txtKvp.Text, culturio);
+            double temp = International.get_dnum(this.txtKvp.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtKvp.Text = temp.ToString();
         }
@@ -106,10 +106,10 @@ namespace NorsaLin
         }
         private void txtKvi_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtKvi, 1010);
 
-            double temp = International.get_dnum(this.txtKvi.Text, culturio);
+            double temp = International.get_dnum(this.txtKvi.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtKvi.Text = temp.ToString();
         }
@@ -155,10 +155,10 @@ namespace NorsaLin
         }
         private void txtKpp_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtKpp, 1025);
 
-            double temp = International.get_dnum(this.txtKpp.Text, culturio);
+            double temp = International.get_dnum(this.txtKpp.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtKpp.Text = temp.ToString();
         }
@@ -261,10 +261,10 @@ namespace NorsaLin
         }
         private void txtARLPF_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARLPF, 267);
 
-            double temp = International.get_dnum(this.txtARLPF.Text, culturio);
+            double temp = International.get_dnum(this.txtARLPF.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtARLPF.Text = temp.ToString();
         }
@@ -310,10 +310,10 @@ namespace NorsaLin
         }
         private void txtARHPF_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARHPF, 264);
 
-            double temp = International.get_dnum(this.txtARHPF.Text, culturio);
+            double temp = International.get_dnum(this.txtARHPF.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtARHPF.Text = temp.ToString();
         }
@@ -359,10 +359,10 @@ namespace NorsaLin
         }
         private void txtARLPD_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARLPD, 266);
 
-            double temp = International.get_dnum(this.txtARLPD.Text, culturio);
+            double temp = International.get_dnum(this.txtARLPD.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtARLPD.Text = temp.ToString();
         }
@@ -408,10 +408,10 @@ namespace NorsaLin
         }
         private void txtARHPD_Leave(object sender, EventArgs e)
         {
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             CfgOnlineScope.WriteTabTxtbox(this.txtARHPD, 263);
 
-            double temp = International.get_dnum(this.txtARHPD.Text, culturio);
+            double temp = International.get_dnum(this.txtARHPD.Text, culture);
             temp = Math.Round(temp, 4);
             this.txtARHPD.Text = temp.ToString();
         }
@@ -533,17 +533,17 @@ namespace NorsaLin
             short revTimeNegDefault = REVERSING_TIME_DEFAULT;
             float revSpeedDefault = 500;
             float revSpeedNegDefault = -500;
-            string culturio = International.get_culture();
+            string culture = International.get_culture();
             // Any parse failure resets both the time and the speed to their defaults together. The
             // boxes are rewritten so the display matches the values actually sent.
             try
             {
                 revTimeDefault = Int16.Parse(this.txtReversingTime.Text);
                 revTimeNegDefault = Int16.Parse(this.txtReversingTime.Text);
-                revSpeedDefault = International.get_fnum(this.txtReversingSpeed.Text, culturio);
+                revSpeedDefault = International.get_fnum(this.txtReversingSpeed.Text, culture);
                 // The negative leg always mirrors the positive speed, so the reversing move is
                 // symmetric; for example 500 gives +500 then -500.
-                revSpeedNegDefault = -International.get_fnum(this.txtReversingSpeed.Text, culturio);
+                revSpeedNegDefault = -International.get_fnum(this.txtReversingSpeed.Text, culture);
             }
             catch
             {
@@ -593,7 +593,7 @@ namespace NorsaLin
                                 System.Windows.Forms.MessageBox.Show("A task ID needs to be selected first!!!");
                                 return;
                             }
-                            double tempDou = International.get_dnum(temp.ToString(), culturio);
+                            double tempDou = International.get_dnum(temp.ToString(), culture);
                             // Writing the task number to parameter 322 is what starts the motion
                             // task.
                             commclc.PutValue4000(322, tempDou);
