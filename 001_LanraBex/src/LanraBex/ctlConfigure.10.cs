@@ -498,8 +498,7 @@ namespace LanraBex
         private void txtAccel1_Enter(object sender, EventArgs e)
         {
             // The value is saved when the field gains focus.
-            TextBox TB = (TextBox)txtAccel1;
-            value_org = TB.Text;
+            value_org = txtAccel1.Text;
         }
 
         private void txtAccel1_KeyUp(object sender, KeyEventArgs e)

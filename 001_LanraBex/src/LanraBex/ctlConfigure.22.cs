@@ -82,7 +82,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1466, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1466, (double)result);
+			Status = commclc.PutValueTable(Node, 1466, result);
 
 
 		//REQID 1462(KT data of use from the motor_data_use_SFD) -> drive's ktvalue(1007)
@@ -98,7 +98,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1467, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1467, (double)result);
+			Status = commclc.PutValueTable(Node, 1467, result);
 
 
 		//REQID 1464(Inertia data of use from the motor_data_use_SFD) -> drive's inertia(1009)
@@ -114,7 +114,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1468, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1468, (double)result);
+			Status = commclc.PutValueTable(Node, 1468, result);
 
 
 		//REQID 1454(Inductance data of use from the motor_data_use_SFD) -> drive's inductancevalue(1010)
@@ -132,7 +132,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1469, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1469, (double)result);
+			Status = commclc.PutValueTable(Node, 1469, result);
 
 
 		//REQID 1463(Resistance data of use from the motor_data_use_SFD) -> drive's resistance(1011)
@@ -148,7 +148,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1470, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1470, (double)result);
+			Status = commclc.PutValueTable(Node, 1470, result);
 
 
 		//REQID 1452(PoleCount data of use from the motor_data_use_SFD) -> drive's polenr(1017)
@@ -164,7 +164,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1017, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1017, (double)result);
+			Status = commclc.PutValueTable(Node, 1017, result);
 
 
 		//REQID 1457(Ics data of use from the motor_data_use_SFD) -> drive's icscalc(1018)
@@ -180,7 +180,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1471, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1471, (double)result);
+			Status = commclc.PutValueTable(Node, 1471, result);
 
 		//REQID 1456(IPeak data of use from the motor_data_use_SFD) -> drive's ipeakcalc(1025) 20050421 added
 		Status = commclc.GetValue4000(1456, ref result);
@@ -195,7 +195,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1475, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1475, (double)result);
+			Status = commclc.PutValueTable(Node, 1475, result);
 
 
 		//REQID 1458(ThermalTime data of use from the motor_data_use_SFD) -> drive's ttcalc(1019)
@@ -214,7 +214,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1472, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1472, (double)result);
+			Status = commclc.PutValueTable(Node, 1472, result);
 
 
 		//Intentinally to fix the bus voltage.
@@ -224,7 +224,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		if (Node == 0)
 			Status = commclc.PutValue4000(1473, result);
 		else 
-			Status = commclc.PutValueTable(Node, 1473, (double)result);
+			Status = commclc.PutValueTable(Node, 1473, result);
 
 
 		//REQID 1455(Maximum available bus voltage data of use from the motor_data_use_SFD) -> drive's buscapacity(522) 20050421 added
@@ -245,7 +245,7 @@ public partial class ctlConfigure : System.Windows.Forms.UserControl
 		}
 		else 
 		{
-			Status = commclc.PutValueTable(Node, 1455, (double)result);
+			Status = commclc.PutValueTable(Node, 1455, result);
 		}
 
 		//Return the status of communication
