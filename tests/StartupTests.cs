@@ -12,7 +12,7 @@ using static Tests.Program;
 
 namespace Tests
 {
-	/// <summary>Issue 4: start-up, connection, drive tree, status page and exit, step by step.</summary>
+	/// <summary>Start-up, connection, drive tree, status page and exit.</summary>
 	public class StartupTests
 	{
 		/// <summary>MainForm shown as Main shows it, its link set to the given port before its first status tick.</summary>
@@ -35,7 +35,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step1_StartShowsWaitScreenInhouseMenuAndRunsOnce()
+		public void J1_StartShowsWaitScreenInhouseMenuAndRunsOnce()
 		{
 			Dialogs.Answer("OK");
 			MainForm main = new MainForm(new[] { "-inhouse" });
@@ -66,7 +66,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step2_CommunicationsWizardTestsRefusesAndConnects()
+		public void J3_CommunicationsWizardTestsRefusesAndConnects()
 		{
 			MainForm main = Open(3);
 			StartTests.Run(1000);
@@ -121,7 +121,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step3_UploadRunsAndStatusPageShowsTheDrive()
+		public void J5_J8_UploadRunsAndStatusPageShowsTheDrive()
 		{
 			new COMM4000COMLib.Comm4000Class().PutValue4000(24, 1);	// CLRFAULT: no fault left by other tests
 			MainForm main = Open(1);
@@ -146,7 +146,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step4_LostLinkShowsMessageAndRemovesOnlineNode()
+		public void J4_LostLinkShowsMessageAndRemovesOnlineNode()
 		{
 			MainForm main = Open(1);
 			TreeView tree = Get<TreeView>(main, "tvwDrives");
@@ -164,7 +164,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step5_StartupWizardChoiceWaitsForTheDriveAndDontShowIsKept()
+		public void J2_StartupWizardChoiceWaitsForTheDriveAndDontShowIsKept()
 		{
 			bool quick = false;
 			MainForm main = Open(1);
@@ -201,7 +201,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step6_ExitSavesSettingsThatTheNextStartUses()
+		public void J6_ExitSavesSettingsThatTheNextStartUses()
 		{
 			MainForm first = Open(2);
 			first.SetBounds(37, 41, 850, 640);
@@ -225,7 +225,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Step7_ViewTogglesAboutAndHelpOpenWhatTheyName()
+		public void J18_J19_J20_ViewTogglesAboutAndHelpOpenWhatTheyName()
 		{
 			MainForm main = Open(1);
 			Call(main, "mnuToolBar_Click", null, EventArgs.Empty);

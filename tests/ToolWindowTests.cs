@@ -12,7 +12,7 @@ using static Tests.Program;
 
 namespace Tests
 {
-	/// <summary>The tool windows, each opened by MainForm's own menu handler (issue 9).</summary>
+	/// <summary>The tool windows, each opened by MainForm's own menu handler.</summary>
 	public class ToolWindowTests
 	{
 		/// <summary>

@@ -10,7 +10,7 @@ using static Tests.Program;
 
 namespace Tests
 {
-	/// <summary>The Quick Setup and Full Setup wizards, opened by MainForm's own menu handlers (issue 8).</summary>
+	/// <summary>The Quick Setup and Full Setup wizards, opened by MainForm's own menu handlers.</summary>
 	public class WizardTests
 	{
 		/// <summary>
