@@ -704,7 +704,7 @@ namespace LanraBex
 				if (e.KeyChar == ',')
 					return;
 
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -758,7 +758,7 @@ namespace LanraBex
 		{
 			if ((e.KeyChar < '0' || e.KeyChar > '9'))
 			{
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -812,7 +812,7 @@ namespace LanraBex
 				if (e.KeyChar == ',')
 					return;
 
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -853,7 +853,7 @@ namespace LanraBex
 		{
 			if ((e.KeyChar < '0' || e.KeyChar > '9'))
 			{
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -902,7 +902,7 @@ namespace LanraBex
 		{
 			if ((e.KeyChar < '0' || e.KeyChar > '9'))
 			{
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -962,7 +962,7 @@ namespace LanraBex
 		{
 			if ((e.KeyChar < '0' || e.KeyChar > '9'))
 			{
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -1011,7 +1011,7 @@ namespace LanraBex
 		{
 			if ((e.KeyChar < '0' || e.KeyChar > '9'))
 			{
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -1074,7 +1074,7 @@ namespace LanraBex
 				if (e.KeyChar == ',')
 					return;
 
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
@@ -1139,7 +1139,7 @@ namespace LanraBex
 				if (e.KeyChar == ',')
 					return;
 
-				if (e.KeyChar != Convert.ToChar((Keys)Enum.Parse(typeof(Keys), "Back")))
+				if (e.KeyChar != 8)
 				{
 					e.Handled = true;
 				}
