@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using ADODB;
 using LanraBex;
@@ -43,6 +44,15 @@ namespace Tests
 			Assert.Equal(58, Value(0, 1466));     // Ke
 			Assert.Equal(0.96, Value(0, 1467));   // Kt
 			Assert.Equal(6, Value(0, 1017));      // pole count
+
+			// A listed motor that neither database holds: the offer to add it comes once, and No ends it.
+			Dialogs.Answer("No");
+			Timer guard = new Timer { Interval = 50 };	// ends a prompt loop, should one start
+			guard.Tick += delegate { if (Dialogs.Seen.Count(m => m.Contains("cannot be found")) > 1) cfg.ADD_MOTOR_TO_DATABASE = false; };
+			guard.Start();
+			motors.SelectedIndex = motors.Items.Add("NO-SUCH-MOTOR");
+			guard.Dispose();
+			Assert.Single(Dialogs.Seen, m => m.Contains("cannot be found"));
 			cfg.FindForm().Close();
 		}
 	}

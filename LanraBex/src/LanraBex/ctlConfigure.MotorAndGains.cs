@@ -177,13 +177,12 @@ namespace LanraBex
 						}
 						else
 						{
-							// This calls back into the lookup for the same name. It cannot prompt
-							// again only because the flag is cleared after these calls, not
-							// before.
+							// This calls back into the lookup for the same name. The flag is
+							// cleared first, so that lookup does not prompt again.
+							ADD_MOTOR_TO_DATABASE = false;
 							Find_Motor_In_Database();
 							Get_Motor_Data();
 							relCode = 4;
-							ADD_MOTOR_TO_DATABASE = false;
 						}
 					}
 				}
@@ -203,11 +202,11 @@ namespace LanraBex
 					}
 					else
 					{
+						ADD_MOTOR_TO_DATABASE = false;
 						Find_Motor_In_Database();
 						// Same path as above, for a motor database that holds no rows at all.
 						Get_Motor_Data();
 						relCode = 4;
-						ADD_MOTOR_TO_DATABASE = false;
 					}
 				}
 			}
