@@ -182,16 +182,19 @@ namespace Tests
 			MainForm main = Main(errors);
 			double kvp = Value(0, 1009);
 			new Comm4000Class().PutValue4000(1009, 0.25);
-			string shown = null;
+			new Comm4000Class().PutValue4000(264, 300);	// ARHPF
+			string shown = null, filters = null;
 			Open<frmTuning>(main, "mnuTuningWizard_Click", f =>
 			{
 				shown = Get<TextBox>(f, "txtKvp").Text;
+				filters = string.Join(" ", new[] { "txtBqNf0", "txtBqDf0", "txtBqNz", "txtBqDz" }.Select(t => Get<TextBox>(f, t).Text));
 				Get<TextBox>(f, "txtKvp").Text = "0.5";
 				Call(f, "btnApply_Click", null, EventArgs.Empty);
 			});
 			double applied = Value(0, 1009);
 			new Comm4000Class().PutValue4000(1009, kvp);	// the drive's own gain again for the tests after
 			Assert.Equal("0.25", shown);
+			Assert.Equal("1000 300 0.7 0.7", filters);	// the drive's four filter settings, each its own
 			Assert.Equal(0.5, applied);
 			Assert.Empty(errors);
 			main.Close();

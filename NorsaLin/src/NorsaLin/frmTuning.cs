@@ -396,7 +396,7 @@ namespace NorsaLin
 
 			//Read BqNf0 from MCC
 
-			retcode = commclc.GetValue4000(180, ref TempDouble);
+			retcode = commclc.GetValue4000(267, ref TempDouble);
 			if (retcode == SUCCESS)
 			{
 				txtBqNf0.Text = System.Convert.ToString(TempDouble);
@@ -404,7 +404,7 @@ namespace NorsaLin
 
 			//Read BqDf0 from MCC
 
-			retcode = commclc.GetValue4000(180, ref TempDouble);
+			retcode = commclc.GetValue4000(264, ref TempDouble);
 			if (retcode == SUCCESS)
 			{
 				txtBqDf0.Text = System.Convert.ToString(TempDouble);
@@ -412,7 +412,7 @@ namespace NorsaLin
 
 			//Read BqNz from MCC
 
-			retcode = commclc.GetValue4000(180, ref TempDouble);
+			retcode = commclc.GetValue4000(266, ref TempDouble);
 			if (retcode == SUCCESS)
 			{
 				txtBqNz.Text = System.Convert.ToString(TempDouble);
@@ -420,7 +420,7 @@ namespace NorsaLin
 
 			//Read BqDz from MCC
 
-			retcode = commclc.GetValue4000(180, ref TempDouble);
+			retcode = commclc.GetValue4000(263, ref TempDouble);
 			if (retcode == SUCCESS)
 			{
 				txtBqDz.Text = System.Convert.ToString(TempDouble);
