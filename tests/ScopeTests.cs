@@ -60,6 +60,11 @@ namespace Tests
 				Assert.Equal(i, row[0]);
 				for (int ch = 0; ch < 4; ch++) Assert.Equal(rec[i, ch], row[ch + 1], 9);
 			}
+			// The settings are kept at close and read back at open; a decimal delay costs the level nothing.
+			Get<TextBox>(scope, "txtTrigDelay").Text = "2.5";
+			scope.Close();
+			scope = Open(comm);
+			Assert.Equal("100", Get<TextBox>(scope, "txtTrigLevel").Text);
 			scope.Close();
 		}
 

@@ -641,7 +641,7 @@ namespace NorsaLin
             int reversingSpeed;
             try
             {
-                trigDelay = int.Parse(this.txtTrigDelay.Text);
+                trigDelay = (int)International.get_dnum(this.txtTrigDelay.Text, International.get_culture());
                 trigLevel = int.Parse(this.txtTrigLevel.Text);
                 reversingTime = int.Parse(this.txtReversingTime.Text);
                 reversingSpeed = int.Parse(this.txtReversingSpeed.Text);
